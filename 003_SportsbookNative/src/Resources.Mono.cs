@@ -1,0 +1,9 @@
+namespace Sportsbook.Native
+{
+	/// <summary>
+	/// Empty subclass that exposes the Android resource constants under this namespace.
+	/// </summary>
+	public class Resource : global::_Microsoft.Android.Resource.Designer.ResourceConstant
+	{
+	}
+}

@@ -1,0 +1,15 @@
+using Sportsbook.Native.BaseClasses;
+
+namespace Sportsbook.Native.Views;
+
+public partial class MoreView : ContentView
+{
+	public ScrollView scrollViewControl;
+
+	public MoreView()
+	{
+		InitializeComponent();
+        // Must follow InitializeComponent, which creates the XAML-named ScrollViewControl.
+        scrollViewControl = ScrollViewControl;
+	}
+}
