@@ -3,6 +3,7 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace Com.Adjust.Sdk {
+	using Android = global::Android;
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.adjust.sdk']/class[@name='AdjustEvent']"
 	[global::Android.Runtime.Register ("com/adjust/sdk/AdjustEvent", DoNotGenerateAcw=true)]
 	public partial class AdjustEvent : global::Java.Lang.Object {

@@ -925,7 +925,7 @@ namespace Com.Salesforce.Marketingcloud.Registration
 			/// an existing Java instance. In that case the method returns early so a second Java
 			/// object is never created.
 			/// </summary>
-			public IRegistrationEventListenerImplementor (object sender)
+			public unsafe IRegistrationEventListenerImplementor (object sender)
 				: base (global::System.IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
 			{
 				if (((global::Java.Lang.Object) this).Handle != global::System.IntPtr.Zero)

@@ -9,7 +9,7 @@ namespace Com.Salesforce.Marketingcloud.Sfmcsdk.Modules
 		object sender;
 		public EventHandler<global::Com.Salesforce.Marketingcloud.Sfmcsdk.Modules.ModuleReadyEventArgs> Handler;
 
-		public IModuleReadyListenerImplementor (object sender) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe IModuleReadyListenerImplementor (object sender) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero handle means a Java peer already exists, so creating another Java
 			// instance would orphan it.
