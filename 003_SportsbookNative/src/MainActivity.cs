@@ -17,10 +17,7 @@ using Microsoft.Maui.Devices;
 using Sentry;
 using Sportsbook.Native.MarketingCloud;
 using Sportsbook.Native.Resources.Classes;
-using Sportsbook.Native.Resources.ContentPages;
 using Sportsbook.Native.Resources.Helpers;
-using Sportsbook.Native.Resources.Templates;
-using Sportsbook.Native.Resources.Translations;
 
 namespace Sportsbook.Native;
 

@@ -4,7 +4,8 @@
 // Browser, Launcher, Share, MainThread and the dispatcher); their setters are internal, so they are
 // reached by reflection. A host or a test sets the phone's answers and reads what the app asked for
 // here. MAUI's Permissions has no such entry point (each permission class answers for itself), so
-// it is not replaced.
+// its answers are patched in (PhonePermissions.cs).
+using System.Collections.Concurrent;
 using System.Reflection;
 using Microsoft.Maui.Animations;
 using Microsoft.Maui.ApplicationModel;
@@ -56,6 +57,7 @@ namespace Device
                     new Func<bool>(() => !mainThread.IsDispatchRequired),
                     new Action<Action>(action => mainThread.Dispatch(action)));
                 DispatcherProvider.SetCurrent(mainThread);
+                PhonePermissions.Install();
 
                 return Current = phone;
             }
@@ -88,9 +90,28 @@ namespace Device
         /// </summary>
         public HashSet<string> InstalledAppSchemes { get; } = new(StringComparer.OrdinalIgnoreCase);
 
+        /// <summary>
+        /// What the user answers when the app requests a permission, by MAUI permission class, for
+        /// example [typeof(Permissions.Camera)] = PermissionStatus.Granted; unset answers Denied.
+        /// </summary>
+        public ConcurrentDictionary<Type, PermissionStatus> Permissions { get; } = new();
+
         #endregion
 
         #region What the app asked for
+
+        readonly List<Type> permissionRequests = new();
+
+        /// <summary>The permission classes the app requested, oldest first.</summary>
+        public IReadOnlyList<Type> PermissionRequests
+        {
+            get { lock (permissionRequests) return permissionRequests.ToArray(); }
+        }
+
+        internal void RecordPermissionRequest(Type permission)
+        {
+            lock (permissionRequests) permissionRequests.Add(permission);
+        }
 
         readonly List<Opened> opened = new();
 

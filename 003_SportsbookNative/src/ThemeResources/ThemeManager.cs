@@ -15,7 +15,11 @@ namespace Sportsbook.Native.ThemeResources
                 var resources = Application.Current!.Resources.MergedDictionaries;
                 if (resources != null)
                 {
-                    resources.Clear();
+                    // Only the previous theme dictionary is replaced; the language, colour and
+                    // style dictionaries that App.xaml merges stay.
+                    var config = ConfigHelper.Static.Config;
+                    foreach (var previous in resources.Where(d => d.GetType().FullName == config.LightThemeSource || d.GetType().FullName == config.DarkThemeSource).ToList())
+                        resources.Remove(previous);
 
                     Settings.SelectedTheme = (int)theme;
 

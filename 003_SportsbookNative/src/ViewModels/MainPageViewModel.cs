@@ -9,13 +9,9 @@ using Sportsbook.Native.Resources.CustomObjects;
 using Sportsbook.Native.Resources.Controls;
 using Sportsbook.Native.Resources.Classes;
 using Sportsbook.Native.Resources.Configs;
-using Sportsbook.Native.Resources.Configs.AppearenceConfigs;
 using Sportsbook.Native.Resources.Helpers;
-using Sportsbook.Native.Resources.Service.API;
 using Sportsbook.Native.ThemeResources;
 using Sportsbook.Native.Views;
-using Sportsbook.Native.Views.Authorization;
-using Sportsbook.Native.Resources.EnumTypes;
 using Sportsbook.Native.Platforms.Android;
 using Newtonsoft.Json;
 

@@ -17,16 +17,11 @@ using Newtonsoft.Json.Serialization;
 using Sportsbook.Native.Platforms.Android;
 using Sportsbook.Native.Resources.Classes;
 using Sportsbook.Native.Resources.Configs;
-using Sportsbook.Native.Resources.Configs.AppearenceConfigs;
 using Sportsbook.Native.Resources.Controls;
 using Sportsbook.Native.Resources.CustomObjects;
-using Sportsbook.Native.Resources.EnumTypes;
-using Sportsbook.Native.Resources.Extensions;
 using Sportsbook.Native.Resources.Helpers;
-using Sportsbook.Native.Resources.Service.API;
 using Sportsbook.Native.ThemeResources;
 using Sportsbook.Native.Views;
-using Sportsbook.Native.Views.Authorization;
 
 namespace Sportsbook.Native.ViewModels
 {
@@ -52,6 +47,11 @@ namespace Sportsbook.Native.ViewModels
             try
             {
                 IsDarkTheme = Settings.SelectedTheme == (int)AppTheme.Dark;
+                // The biometrics toggle shows the stored choice and can be used only when the
+                // config enables biometrics.
+                IsBiometricAuthActive = Settings.BiometricsEnabled;
+                IsBiometricAuthEnabled = MainConfig.Biometrics?.Enabled == true;
+                BiometricText = LanguageHelper.GetString("AndroidBiometricsTitle");
                 LoadLanguages();
                 // The footer is read again when the language changes. The file path itself does
                 // not depend on the language.
@@ -60,6 +60,7 @@ namespace Sportsbook.Native.ViewModels
                     if (name == "CurrentLanguage")
                     {
                         LoadRenvavexFooter();
+                        BiometricText = LanguageHelper.GetString("AndroidBiometricsTitle");
                     }
                 };
                 LoadRenvavexFooter();
@@ -356,6 +357,53 @@ namespace Sportsbook.Native.ViewModels
                     try
                     {
                         SystemResources.OpenWebView(true, SolmeDexStaticData.GetUrl(UrlType.ContactUs), "ContactUs");
+                    }
+                    catch (Exception ex)
+                    {
+                        SystemResources.LogError(ex);
+                    }
+                });
+            }
+        }
+
+        public Command RulesCommand
+        {
+            get
+            {
+                return new Command(() =>
+                {
+                    try
+                    {
+                        SystemResources.OpenWebView(true, MainConfig.MenuRules?.Url, "Rules");
+                    }
+                    catch (Exception ex)
+                    {
+                        SystemResources.LogError(ex);
+                    }
+                });
+            }
+        }
+
+        /// <summary>
+        /// Runs after the toggle has flipped IsBiometricAuthActive. Turning it on is kept only when
+        /// the phone then recognises the player; the result is stored for the login page.
+        /// </summary>
+        public Command BiometricAuthCommand
+        {
+            get
+            {
+                return new Command(async () =>
+                {
+                    try
+                    {
+                        if (IsBiometricAuthActive)
+                        {
+                            var result = await Maui.Biometric.BiometricAuthentication.Current.AuthenticateAsync(
+                                new Maui.Biometric.Abstractions.AuthenticationRequest(LanguageHelper.GetString("AndroidBiometricsTitle"), LanguageHelper.GetString("AndroidBiometricsDescription")));
+                            IsBiometricAuthActive = result.Authenticated;
+                        }
+
+                        Settings.BiometricsEnabled = IsBiometricAuthActive;
                     }
                     catch (Exception ex)
                     {

@@ -1,5 +1,6 @@
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 using Sportsbook.Native.Pages;
+using Sportsbook.Native.Pages.Common;
 using Sportsbook.Native.Pages.Profile;
 using Sportsbook.Native.Resources.Classes;
 using static Sportsbook.Native.Resources.Classes.ReferenceMessenger;
@@ -144,7 +145,7 @@ namespace Sportsbook.Native.ViewModels
                                     SportLogin();
                             }
                             else if (SystemResources.Resources.IsAuthorized)
-                                CoreClientHelper.SignOut(showModal: false);
+                                CoreClientHelper.SignOut(goProfileTab: false);
                         }
                         else if (result.Action == SportsWebTypesEnum.ShareLink)
                         {

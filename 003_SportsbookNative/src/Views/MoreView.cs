@@ -15,6 +15,8 @@ namespace Sportsbook.Native.Views;
 /// </summary>
 public partial class MoreView : ContentView
 {
+    private ScrollView ScrollViewControl;
+
     /// <summary>
     /// Builds the whole screen in code; the ScrollViewControl is named in the root name scope so it
     /// can be found by name, and every binding path below resolves against the MoreViewModel set

@@ -1,5 +1,3 @@
-using Sportsbook.Native.BaseClasses;
-
 namespace Sportsbook.Native.Views;
 
 public partial class MoreView : ContentView

@@ -4,9 +4,7 @@ using Microsoft.Maui.Graphics;
 using Sportsbook.Native.ViewModels;
 using Sportsbook.Native.Extensions;
 using Sportsbook.Native.Resources.Classes;
-using Sportsbook.Native.Resources.Events;
 using Sportsbook.Native.Resources.Helpers;
-using Sportsbook.Native.Resources.Interfaces;
 using Ext = Sportsbook.Native.Extensions;
 
 namespace Sportsbook.Native.Views;

@@ -1,7 +1,7 @@
 using CommunityToolkit.Mvvm.Messaging;
 using CommunityToolkit.Mvvm.Messaging.Messages;
 using Microsoft.Maui.Controls;
-using Sportsbook.Native.Resources.Classes.ReferenceMessenger;
+using static Sportsbook.Native.Resources.Classes.ReferenceMessenger;
 
 namespace Sportsbook.Native.Pages.Common;
 

@@ -171,9 +171,7 @@ namespace Sportsbook.Native.Resources.Classes
         }
 
         /// <summary>
-        /// The tuple is built as (pin, username, birthdate) while its names say (Username, Pin,
-        /// Birthdate), so values land by position: Username holds the pin and Pin holds the
-        /// username.
+        /// Returns the saved (Username, Pin, Birthdate); empty strings when secure storage fails.
         /// </summary>
         public static async Task<(string Username, string Pin, string Birthdate)> GetRenvavexLoginData()
         {
@@ -182,7 +180,7 @@ namespace Sportsbook.Native.Resources.Classes
                 var pin = await SecureStorage.GetAsync(RenvavexPinKey);
                 var username = await SecureStorage.GetAsync(RenvavexUsernameKey);
                 var birthdate = await SecureStorage.GetAsync(RenvavexBirthdateKey);
-                return (pin, username, birthdate);
+                return (username, pin, birthdate);
             }
             catch (Exception ex)
             {

@@ -10,6 +10,7 @@ using Microsoft.Maui.Storage;
 using Mopups.Services;
 using Newtonsoft.Json;
 using Sportsbook.Native.Pages;
+using Sportsbook.Native.Pages.Common;
 using System.Net.Sockets;
 using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Media;

@@ -2,7 +2,6 @@ using Microsoft.Maui.Controls.Xaml;
 using Sportsbook.Native.Resources.Classes;
 using Sportsbook.Native.Resources.Controls;
 using Sportsbook.Native.Resources.CustomObjects;
-using Sportsbook.Native.Resources.Themes;
 using System.Collections.ObjectModel;
 
 namespace Sportsbook.Native.Resources.Configs;

@@ -102,6 +102,7 @@ public static class SolmeDexStaticData
 			UrlType.GamblingInvolves => GamblingInvolvesUrl,
 			UrlType.PlayerMessage => $"{GetBaseUrl(BaseUrlType.SportsApi)}sportsbook/rest/v2/players/current/message",
 			UrlType.MarketingCloudContactKey => $"{GetBaseUrl(BaseUrlType.RenvavexApi)}/account/client/78/preference/alerting/id",
+			UrlType.Promo => $"{baseUrl}/home/promotions",
 			UrlType.PokerDeposit => $"{GetBaseUrl(BaseUrlType.Inscription)}?origin=sport&clientApi={GetClientApiId()}&typeCompte=2010#/widget-deposit",
 			_ => string.Empty
 		};

@@ -198,6 +198,10 @@ public partial class CustomMenuArrowItem : Grid
     public CustomMenuArrowItem()
     {
         InitializeComponent();
+        // The rows' corners follow which siblings are shown: worked out again when this row joins
+        // its container and whenever it is shown or hidden.
+        ParentChanged += (s, e) => UpdatePositions();
+        PropertyChanged += (s, e) => { if (e.PropertyName == nameof(IsVisible)) UpdatePositions(); };
     }
 
     #endregion

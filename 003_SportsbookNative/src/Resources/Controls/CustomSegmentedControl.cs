@@ -27,6 +27,14 @@ namespace Sportsbook.Native.Resources.Controls
         defaultBindingMode: BindingMode.TwoWay);
 
         public BoxView Selector { get; set; }
+
+        public CustomSegmentedControl()
+        {
+            Selector = new BoxView { CornerRadius = 8, Margin = 2 };
+            Selector.SetDynamicResource(BoxView.ColorProperty, "SegmentedControlSelectorBackground");
+            PropertyChanged += OnControlPropertyChanged;
+        }
+
         public ObservableCollection<CustomSegmentedControlItem> Items
         {
             get => (ObservableCollection<CustomSegmentedControlItem>)GetValue(ItemsProperty);

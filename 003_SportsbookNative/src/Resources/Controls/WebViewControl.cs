@@ -354,12 +354,12 @@ public class WebViewControl : WebView
                 keyboardHeightScript = "window.addEventListener('scroll', (event) => {window.webkit.messageHandlers.mobileapp.postMessage({'action':'scrollY', 'payload': {'amount': this.scrollY}})});";
 
             // Values are placed inside single-quoted JavaScript literals without escaping, so a
-            // value that contains a quote ends the literal early. The theme is lowercased, so an
-            // enum value Dark becomes 'dark'.
+            // value that contains a quote ends the literal early. The theme is the AppTheme name
+            // lowercased, as PostMessageHelper.GetThemePostMessage sends it, so Dark becomes 'dark'.
             string script = keyboardHeightScript +
                 $"window.localStorage.setItem('platform', '{DeviceInfo.Platform}');" +
                 $"window.localStorage.setItem('sb-lang', '{Settings.CurrentLanguage}');" +
-                $"window.localStorage.setItem('sb-theme', '{Settings.SelectedTheme.ToString()?.ToLower()}');" +
+                $"window.localStorage.setItem('sb-theme', '{((AppTheme)Settings.SelectedTheme).ToString().ToLower()}');" +
                 $"window.localStorage.setItem('activePage', '{SystemResources.Resources.CurrentSportRoute}');";
 
             // With a null Config or Domain this writes window.domain='', because a null inside

@@ -147,5 +147,7 @@ namespace Sportsbook.Native.Resources.CustomObjects
         BlankUrlAction = 18,
         DocumentLoaded = 19,
         PopupStatus = 20,
+        JavascriptAction = 21,
+        RenvavexRegisterFinish = 22,
     }
 }

@@ -9,12 +9,12 @@ namespace Sportsbook.Native.Resources.Helpers
         /// The URL and language are escaped because they are placed inside a single-quoted JS
         /// string.
         /// </summary>
-        public static (PostMessageEnum type, string executeString) GetLangPostMessage(string url)
+        public static (PostMessageEnum post, string message) GetLangPostMessage(string url)
         {
             var executeString = $"window.location.replace('{EscapeJs(url)}?lang={EscapeJs(Settings.CurrentLanguage)}');";
             return (PostMessageEnum.Language, executeString);
         }
-        public static (PostMessageEnum type, string executeString) GetThemePostMessage()
+        public static (PostMessageEnum post, string message) GetThemePostMessage()
         {
             var executeString = "window.postMessage({action: 'themeChange', payload: {theme: '{0}'}});";
             // The selected theme is cast to AppTheme and its name is lower-cased, for example Dark
@@ -23,7 +23,7 @@ namespace Sportsbook.Native.Resources.Helpers
             return (PostMessageEnum.Theme, executeString);
         }
 
-        public static (PostMessageEnum type, string executeString) GetActionPostMessage(PostMessageTypeNume postMessageType)
+        public static (PostMessageEnum post, string message) GetActionPostMessage(PostMessageTypeNume postMessageType)
         {
             var executeString = "window.postMessage({ action: '{0}' });";
             // The enum name is inserted unescaped; enum names are identifiers, so they cannot
@@ -33,20 +33,20 @@ namespace Sportsbook.Native.Resources.Helpers
 
         }
 
-        public static (PostMessageEnum type, string executeString) GetTokenPostMessage(string value)
+        public static (PostMessageEnum post, string message) GetTokenPostMessage(string value)
         {
             // The token is escaped so quotes or backslashes in it cannot end the JS string early.
             var executeString = "window.postMessage({action: 'login', payload: {token: '{0}'}})";
             executeString = executeString.Replace("{0}", EscapeJs(value));
             return (PostMessageEnum.Token, executeString);
         }
-        public static (PostMessageEnum type, string executeString) GetNavigationBackPostMessage()
+        public static (PostMessageEnum post, string message) GetNavigationBackPostMessage()
         {
             var executeString = "window.postMessage({action: 'navigateBack'})";
             return (PostMessageEnum.NavigationBack, executeString);
         }
 
-        public static (PostMessageEnum type, string executeString) GetOpenPagePostMessage(string page, bool isRoute)
+        public static (PostMessageEnum post, string message) GetOpenPagePostMessage(string page, bool isRoute)
         {
             var executeString = "";
             // isRoute chooses the payload key: route for an in-app route, uri for a full address.
@@ -68,7 +68,7 @@ namespace Sportsbook.Native.Resources.Helpers
         /// The url is unused; the result is tagged Language, the same tag the language message
         /// uses.
         /// </summary>
-        public static (PostMessageEnum type, string executeString) GetRefreshPostMessage(string url)
+        public static (PostMessageEnum post, string message) GetRefreshPostMessage(string url)
         {
             var executeString = "window.location.reload();";
             return (PostMessageEnum.Language, executeString);

@@ -8,7 +8,6 @@ using Sportsbook.Native.Resources.Configs;
 using Sportsbook.Native.Resources.CustomObjects;
 using Sportsbook.Native.Resources.DependencyServices;
 using Sportsbook.Native.Resources.Helpers;
-using Sportsbook.Native.Resources.Interfaces;
 using AuthenticationRequest = Maui.Biometric.Abstractions.AuthenticationRequest;
 using AuthenticationResultStatus = Maui.Biometric.Abstractions.AuthenticationResultStatus;
 using AuthenticationStatus = Maui.Biometric.Abstractions.AuthenticationResultStatus;

@@ -4,7 +4,6 @@ using Sportsbook.Native.Resources.Classes;
 using Sportsbook.Native.Resources.CustomObjects;
 using Sportsbook.Native.Resources.DependencyServices;
 using Sportsbook.Native.Resources.Helpers;
-using Sportsbook.Native.Resources.Views.Components;
 using System;
 using static Microsoft.Maui.ApplicationModel.Permissions;
 

@@ -83,6 +83,21 @@ namespace Sportsbook.Native.ViewModels.Profile
             }
         }
 
+        /// <summary>
+        /// The player's bonuses are shown on the sportsbook's promotions page.
+        /// </summary>
+        public Command MyBonusesCommand
+        {
+            get
+            {
+                return new Command(() =>
+                {
+                    SystemResources.OpenWebView(true,
+                        SolmeDexStaticData.GetUrl(UrlType.Promo), "MyBonuses");
+                });
+            }
+        }
+
         public Command PersonalInformationCommand
         {
             get

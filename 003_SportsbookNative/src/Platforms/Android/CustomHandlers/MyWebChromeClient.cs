@@ -11,6 +11,7 @@ using Microsoft.Maui.Storage;
 using System;
 using Application = Android.App.Application;
 using Intent = Android.Content.Intent;
+using WebView = Android.Webkit.WebView;
 
 namespace Sportsbook.Native.Platforms.Android.CustomHandlers;
 
