@@ -215,9 +215,14 @@ public sealed class SolmeDexBackend : IDisposable
 
             if (path == "/sportsbook/rest/v2/players/isPlayerAuthenticated")
             {
-                return Data.FindByUserToken(bearer) is { } user
-                    ? Json(200, new { id = user.Id, username = user.Username, balance = user.Balance, currency = user.Currency })
-                    : Json(401, new { authenticated = false });
+                if (Data.FindByUserToken(bearer) is not { } user)
+                {
+                    return Json(401, new { authenticated = false });
+                }
+                // A broken player API (a gateway's error page) answers with a body that is no JSON at all.
+                return user.BrokenBalanceAnswer
+                    ? (200, "text/html", Encoding.UTF8.GetBytes("<html><body>Service unavailable</body></html>"))
+                    : Json(200, new { id = user.Id, username = user.Username, balance = user.Balance, currency = user.Currency });
             }
 
             if (path == "/sportsbook/rest/v2/players/current/message")

@@ -98,4 +98,9 @@ public sealed class SolmeDexUser
 
     public string Message { get; set; }
     public string ContactKey { get; set; }
+
+    /// <summary>
+    /// When set, the player API answers this player's session check with a body that is no JSON (an error page).
+    /// </summary>
+    public bool BrokenBalanceAnswer { get; set; }
 }

@@ -1,7 +1,8 @@
 // Stand-in for Mono.Android's Android.App: the manifest attributes, Activity, Application and Service. No OS
 // runs them: an activity records what the app asked of the phone (activities started for a result,
 // lifecycle callbacks registered, the orientation asked for), and the OS's part (creating it, handing back a
-// result, resuming and pausing it) is played by the host or a test through the Perform* methods.
+// result, resuming, pausing, stopping and restarting it) is played by the host or a test through the
+// Perform* methods.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -78,6 +79,10 @@ namespace Android.App
 
 		protected virtual void OnPause () { }
 
+		protected virtual void OnStop () { }
+
+		protected virtual void OnRestart () { }
+
 		protected virtual void OnActivityResult (int requestCode, Result resultCode, Intent data) { }
 
 		public virtual void OnRequestPermissionsResult (int requestCode, string [] permissions, [GeneratedEnum] Permission [] grantResults) { }
@@ -107,6 +112,16 @@ namespace Android.App
 			OnPause ();
 			foreach (var callback in lifecycleCallbacks.ToArray ())
 				callback.OnActivityPaused (this);
+		}
+
+		/// <summary>The activity leaves the screen (the user went to another app).</summary>
+		public void PerformStop () => OnStop ();
+
+		/// <summary>The user comes back to the stopped activity: it restarts, then resumes.</summary>
+		public void PerformRestart ()
+		{
+			OnRestart ();
+			PerformResume ();
 		}
 
 		/// <summary>Hands back the result of an activity started with StartActivityForResult.</summary>

@@ -1,9 +1,9 @@
 // Stands in for MAUI's Android-only Microsoft.Maui.MauiAppCompatActivity: the activity that hosts the app. On
 // creation it becomes Platform.CurrentActivity and creates the app's window in the app's MauiContext, as in
-// MAUI; the window's creation starts the app (OnStart). The phone shows the window's pages: a shell's
-// content pages are made, and the controls for which the app registered its own handlers (its web views, its
-// pull to refresh) get them and so their Android views; MAUI's own handlers have no platform view on plain
-// net10.0, where nothing is drawn.
+// MAUI; the window's creation starts the app (OnStart), a stop and a restart put it to sleep and resume it.
+// The phone shows the window's pages: a shell's content pages are made, and the controls for which the app
+// registered its own handlers (its web views, its pull to refresh) get them and so their Android views; MAUI's
+// own handlers have no platform view on plain net10.0, where nothing is drawn.
 using System.Linq;
 using Android.OS;
 using Microsoft.Maui.Controls;
@@ -13,6 +13,8 @@ namespace Microsoft.Maui
 {
     public class MauiAppCompatActivity : global::Android.App.Activity
     {
+        IWindow window;
+
         protected override void OnCreate(Bundle savedInstanceState)
         {
             ApplicationModel.Platform.Init(this, savedInstanceState);
@@ -26,7 +28,21 @@ namespace Microsoft.Maui
             window.DescendantAdded += (_, e) => Show(e.Element, context);
             foreach (var element in window.GetVisualTreeDescendants().OfType<Element>())
                 Show(element, context);
+            this.window = window;
             ((IWindow)window).Created();
+        }
+
+        // As MAUI's Android lifecycle: a stop puts the app to sleep (OnSleep), a restart after it resumes it (OnResume).
+        protected override void OnStop()
+        {
+            base.OnStop();
+            window?.Stopped();
+        }
+
+        protected override void OnRestart()
+        {
+            base.OnRestart();
+            window?.Resumed();
         }
 
         static void Show(Element element, IMauiContext context)
