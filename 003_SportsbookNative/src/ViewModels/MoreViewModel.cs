@@ -62,6 +62,10 @@ namespace Sportsbook.Native.ViewModels
                         LoadRenvavexFooter();
                         BiometricText = LanguageHelper.GetString("AndroidBiometricsTitle");
                     }
+                    else if (name == nameof(Settings.BiometricsEnabled))
+                    {
+                        IsBiometricAuthActive = Settings.BiometricsEnabled;
+                    }
                 };
                 LoadRenvavexFooter();
             }

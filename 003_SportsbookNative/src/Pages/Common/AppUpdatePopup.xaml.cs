@@ -25,12 +25,26 @@ namespace Sportsbook.Native.Pages.Common
 
         private void OnUpdateClick(object sender, EventArgs e)
         {
-            OnClose?.Invoke(true);
+            try
+            {
+                OnClose?.Invoke(true);
+            }
+            catch (Exception ex)
+            {
+                SystemResources.LogError(ex);
+            }
         }
 
         private void OnNotNowClick(object sender, EventArgs e)
         {
-            OnClose?.Invoke(false);
+            try
+            {
+                OnClose?.Invoke(false);
+            }
+            catch (Exception ex)
+            {
+                SystemResources.LogError(ex);
+            }
         }
     }
 }

@@ -238,7 +238,17 @@ public class WebViewControlHandler : WebViewHandler
         [Export("message")]
         public void Message(string data)
         {
-            MainThread.BeginInvokeOnMainThread(() => handler.Control?.InvokeAction(data));
+            MainThread.BeginInvokeOnMainThread(() =>
+            {
+                try
+                {
+                    handler.Control?.InvokeAction(data);
+                }
+                catch (Exception ex)
+                {
+                    SystemResources.LogError(ex);
+                }
+            });
         }
     }
 
