@@ -26,6 +26,7 @@ using Sportsbook.Native.ViewModels.Common;
 using Sportsbook.Native.ViewModels.Profile;
 using Sportsbook.Native.Views;
 using Xunit;
+using static Sportsbook.Native.Tests.PhoneFixture;
 using WebView = Android.Webkit.WebView;
 
 namespace Sportsbook.Native.Tests;
@@ -40,28 +41,11 @@ public class AppJobTests
 
     #region Helpers
 
-    async Task Until(Func<bool> condition, string what)
-    {
-        var clock = Stopwatch.StartNew();
-        while (!await app.OnMain(condition))
-        {
-            if (clock.Elapsed > TimeSpan.FromSeconds(10))
-                throw new TimeoutException(what);
-            await Task.Delay(20);
-        }
-    }
-
     /// <summary>Waits out the app's 500 ms tap window (bottom bar, page opening), as a user's next tap does.</summary>
     static Task NextTap() => Task.Delay(600);
 
-    static Page Current => Shell.Current.CurrentPage;
-    static MainPage Home => (MainPage)((IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem).Page;
-    static MainPageViewModel Bar => (MainPageViewModel)Home.BindingContext;
-    static NavBarItem Item(NavBarItemTypeEnum type) => Bar.NavBarItems.Single(i => i.ItemType == type);
-    static MoreViewModel Menu => (MoreViewModel)Item(NavBarItemTypeEnum.Menu).ContentView.BindingContext;
-    static RenvavexMenuFooter Footer => Item(NavBarItemTypeEnum.Menu).ContentView.GetVisualTreeDescendants().OfType<RenvavexMenuFooter>().Single();
-    static WebView Sportsbook => (WebView)Home.GetVisualTreeDescendants().OfType<SportsBookView>().Single()
-        .GetVisualTreeDescendants().OfType<WebViewControl>().First().Handler.PlatformView;
+    static MoreViewModel Menu => (MoreViewModel)Tab(NavBarItemTypeEnum.Menu).ContentView.BindingContext;
+    static RenvavexMenuFooter Footer => Tab(NavBarItemTypeEnum.Menu).ContentView.GetVisualTreeDescendants().OfType<RenvavexMenuFooter>().Single();
 
     /// <summary>The app's text for a key (AppResources) in the current language.</summary>
     static readonly ResourceManager Texts = new("Sportsbook.Native.Resources.Languages.AppResources", typeof(App).Assembly);
@@ -77,23 +61,23 @@ public class AppJobTests
     async Task Tap(NavBarItemTypeEnum type)
     {
         await NextTap();
-        await app.OnMain(() => Bar.NavBarItemCommand.Execute(Item(type)));
+        await app.OnMain(() => Bar.NavBarItemCommand.Execute(Tab(type)));
     }
 
     /// <summary>The scripts sent to the sportsbook page while the action ran (the app dispatches them).</summary>
     async Task<string[]> ScriptsDuring(Func<Task> action)
     {
-        var before = await app.OnMain(() => Sportsbook.EvaluatedScripts.Count);
+        var before = await app.OnMain(() => SportsbookWeb.EvaluatedScripts.Count);
         await action();
         await app.OnMain(() => { });
-        return await app.OnMain(() => Sportsbook.EvaluatedScripts.Skip(before).ToArray());
+        return await app.OnMain(() => SportsbookWeb.EvaluatedScripts.Skip(before).ToArray());
     }
 
     /// <summary>Back to the main page, as the app's own "home" does.</summary>
     async Task GoHome()
     {
         await app.OnMain(() => SystemResources.GoHome());
-        await Until(() => Current is MainPage, "home");
+        await app.Until(() => Current is MainPage, "home");
     }
 
     /// <summary>Presses a link, checks the web view page it opened (address, title) and goes back.</summary>
@@ -101,11 +85,11 @@ public class AppJobTests
     {
         await NextTap();
         await app.OnMain(press);
-        await Until(() => Current is WebViewPage, $"web view page for {titleKey}");
+        await app.Until(() => Current is WebViewPage, $"web view page for {titleKey}");
         var page = await app.OnMain(() => (WebViewPageViewModel)Current.BindingContext);
         Assert.Equal((url, Text(titleKey)), (page.Url, page.Title));
         await app.OnMain(() => SystemResources.GoBack());
-        await Until(() => Current is not WebViewPage, "back from the web view page");
+        await app.Until(() => Current is not WebViewPage, "back from the web view page");
     }
 
     #endregion
@@ -124,8 +108,8 @@ public class AppJobTests
             Settings.IsTrackingModalShowed = false;
             typeof(App).GetMethod("OnStart", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(Application.Current, null);
         });
-        await Until(() => Current is ConfirmTrakingPage, "consent page");
-        await Until(() => app.Backend.Requests.Count(r => r.Path.StartsWith("/geoblocage/")) > geoChecks, "geo check");
+        await app.Until(() => Current is ConfirmTrakingPage, "consent page");
+        await app.Until(() => app.Backend.Requests.Count(r => r.Path.StartsWith("/geoblocage/")) > geoChecks, "geo check");
 
         var items = await app.OnMain(() => Home.GetVisualTreeDescendants().OfType<CustomBottomNavBar>().Single().Items.ToList());
         Assert.Equal(new[] { "Home", "Sport", "Live", "MyBets", "Poker", "Menu" }, items.Select(i => i.ItemType.ToString()));
@@ -140,20 +124,20 @@ public class AppJobTests
     public async Task BarTapsShowNativeViewsOrOpenTheSportsbookPageOnceAndCountsReachTheirItems()
     {
         await Tap(NavBarItemTypeEnum.Menu);
-        await app.OnMain(() => Bar.NavBarItemCommand.Execute(Item(NavBarItemTypeEnum.Sport)));
+        await app.OnMain(() => Bar.NavBarItemCommand.Execute(Tab(NavBarItemTypeEnum.Sport)));
         var menu = await app.OnMain(() => (Bar.CurrentView, Bar.SportsBookIsVisible, Selected: Bar.NavBarItems.Single(i => i.IsSelected).ItemType));
-        Assert.Equal((Item(NavBarItemTypeEnum.Menu).ContentView, false, NavBarItemTypeEnum.Menu), menu);
+        Assert.Equal((Tab(NavBarItemTypeEnum.Menu).ContentView, false, NavBarItemTypeEnum.Menu), menu);
 
         var toSport = await ScriptsDuring(() => Tap(NavBarItemTypeEnum.Sport));
-        Assert.True(await app.OnMain(() => Bar.SportsBookIsVisible && Item(NavBarItemTypeEnum.Sport).IsSelected && !Item(NavBarItemTypeEnum.Menu).IsSelected));
+        Assert.True(await app.OnMain(() => Bar.SportsBookIsVisible && Tab(NavBarItemTypeEnum.Sport).IsSelected && !Tab(NavBarItemTypeEnum.Menu).IsSelected));
         Assert.Contains("window.postMessage({action: 'openPage',payload: {route: 'OPEN_SPORTS'}})", toSport);
         Assert.DoesNotContain(await ScriptsDuring(() => Tap(NavBarItemTypeEnum.Sport)), s => s.Contains("openPage"));
 
-        var web = await app.OnMain(() => Sportsbook);
+        var web = await app.OnMain(() => SportsbookWeb);
         web.CallJavascriptInterface("nativeapp", "message", "{\"action\":\"navBarCount\",\"payload\":{\"inPlayCount\":7,\"myBetsCount\":2}}");
-        await Until(() => Item(NavBarItemTypeEnum.Live).Count == 7 && Item(NavBarItemTypeEnum.MyBets).Count == 2, "counts");
+        await app.Until(() => Tab(NavBarItemTypeEnum.Live).Count == 7 && Tab(NavBarItemTypeEnum.MyBets).Count == 2, "counts");
         web.CallJavascriptInterface("nativeapp", "message", "{\"action\":\"navBarCount\",\"payload\":{\"inPlayCount\":0,\"myBetsCount\":0}}");
-        await Until(() => Item(NavBarItemTypeEnum.Live).Count == 0, "counts cleared");
+        await app.Until(() => Tab(NavBarItemTypeEnum.Live).Count == 0, "counts cleared");
         await Tap(NavBarItemTypeEnum.Home);
     }
 
@@ -166,13 +150,13 @@ public class AppJobTests
             await GoHome();
             await NextTap();
             await app.OnMain(() => { Settings.IsTrackingModalShowed = false; SystemResources.GoTo(nameof(ConfirmTrakingPage)); });
-            await Until(() => Current is ConfirmTrakingPage, "consent page");
+            await app.Until(() => Current is ConfirmTrakingPage, "consent page");
             await NextTap();
             await app.OnMain(() => Press(Current, Text("Next")));
-            await Until(() => MopupService.Instance.PopupStack.LastOrDefault() is AlertPage, "consent question");
+            await app.Until(() => MopupService.Instance.PopupStack.LastOrDefault() is AlertPage, "consent question");
             await app.OnMain(() => Press(MopupService.Instance.PopupStack.Last(), Text(allow ? "AttPopupAllowTraking" : "AttPopupDecline")));
 
-            await Until(() => Current is WebViewPage, "registration");
+            await app.Until(() => Current is WebViewPage, "registration");
             var registration = await app.OnMain(() => ((WebViewPageViewModel)Current.BindingContext).Url);
             Assert.Equal("https://inscription.turf-operator.example/?typeCompte=2010&clientApi=79&codePromo=SPORT&redirectionUrl=https://parisportif.turf-operator.example", registration);
             Assert.Equal((allow, true), await app.OnMain(() => (Settings.IsTrackingAllowed, Settings.IsTrackingModalShowed)));
@@ -188,19 +172,19 @@ public class AppJobTests
         var scripts = await ScriptsDuring(() => app.OnMain(() => PressLanguage("en")));
         try
         {
-            Assert.Equal(("en", "My bets"), await app.OnMain(() => (LanguageHelper.GetCurrentLanguage().Alpha2Code, Item(NavBarItemTypeEnum.MyBets).Text)));
+            Assert.Equal(("en", "My bets"), await app.OnMain(() => (LanguageHelper.GetCurrentLanguage().Alpha2Code, Tab(NavBarItemTypeEnum.MyBets).Text)));
             Assert.Contains(scripts, s => s.StartsWith("window.location.replace('") && s.EndsWith("index.html?lang=en');"));
         }
         finally
         {
             await app.OnMain(() => PressLanguage("fr"));
         }
-        Assert.Equal("Mes paris", await app.OnMain(() => Item(NavBarItemTypeEnum.MyBets).Text));
+        Assert.Equal("Mes paris", await app.OnMain(() => Tab(NavBarItemTypeEnum.MyBets).Text));
     }
 
     /// <summary>Presses a language's segment in the menu.</summary>
     static void PressLanguage(string code) =>
-        Item(NavBarItemTypeEnum.Menu).ContentView.GetVisualTreeDescendants().OfType<CustomSegmentedControl>().Single().Children
+        Tab(NavBarItemTypeEnum.Menu).ContentView.GetVisualTreeDescendants().OfType<CustomSegmentedControl>().Single().Children
             .OfType<Button>().Single(b => ((CustomSegmentedControlItem)b.BindingContext).UniqueId == code).SendClicked();
 
     [Fact]
@@ -244,7 +228,7 @@ public class AppJobTests
         await Tap(NavBarItemTypeEnum.Menu);
         await NextTap();
         var promo = await ScriptsDuring(() => app.OnMain(() => Menu.PromoCommand.Execute(null)));
-        Assert.True(await app.OnMain(() => Item(NavBarItemTypeEnum.Home).IsSelected && Bar.SportsBookIsVisible));
+        Assert.True(await app.OnMain(() => Tab(NavBarItemTypeEnum.Home).IsSelected && Bar.SportsBookIsVisible));
         Assert.Contains("window.postMessage({action: 'openPage',payload: {uri: '/home/promotions'}})", promo);
 
         var footer = await app.OnMain(() => Footer);
@@ -254,7 +238,7 @@ public class AppJobTests
             if (installed) app.Phone.InstalledAppSchemes.Add("fb");
             var opened = app.Phone.Opened.Count;
             await app.OnMain(() => footer.SocialItemCommand.Execute(facebook));
-            await Until(() => app.Phone.Opened.Count > opened, "social link opened");
+            await app.Until(() => app.Phone.Opened.Count > opened, "social link opened");
             Assert.Equal(installed ? ("Launcher", "fb://page/000000000000001") : ("Browser", "https://www.facebook.com/turf-operator-example"),
                 (app.Phone.Opened[^1].Service, app.Phone.Opened[^1].Target));
         }
@@ -266,7 +250,7 @@ public class AppJobTests
     {
         await NextTap();
         await app.OnMain(() => SystemResources.GoTo(nameof(ProfilePage)));
-        await Until(() => Current is ProfilePage, "profile page");
+        await app.Until(() => Current is ProfilePage, "profile page");
         var profile = await app.OnMain(() => (ProfilePageViewModel)Current.BindingContext);
         const string compte = "https://compte.turf-operator.example/", query = "?typeCompte=2010&clientApi=79";
         var links = new (Command Command, string Url, string Title)[]
@@ -304,7 +288,7 @@ public class AppJobTests
             {
                 Title = "GeoLocationTitle", Buttons = buttons, YesTextKey = "Next", NoTextKey = "No", CloseTextKey = "NotNow"
             }));
-            await Until(() => MopupService.Instance.PopupStack.LastOrDefault() is AlertPage, "alert");
+            await app.Until(() => MopupService.Instance.PopupStack.LastOrDefault() is AlertPage, "alert");
             await app.OnMain(() => Press(MopupService.Instance.PopupStack.Last(), Text(press)));
             Assert.Equal(answer, await alert.WaitAsync(TimeSpan.FromSeconds(10)));
             Assert.DoesNotContain(await app.OnMain(() => MopupService.Instance.PopupStack.ToList()), p => p is AlertPage);
@@ -326,13 +310,13 @@ public class AppJobTests
                 Assert.DoesNotContain(await app.OnMain(() => MopupService.Instance.PopupStack.ToList()), p => p is AppUpdatePopup);
                 continue;
             }
-            await Until(() => MopupService.Instance.PopupStack.LastOrDefault() is AppUpdatePopup, "update popup");
+            await app.Until(() => MopupService.Instance.PopupStack.LastOrDefault() is AppUpdatePopup, "update popup");
             var popup = await app.OnMain(() => MopupService.Instance.PopupStack.Last());
             Assert.DoesNotContain(await app.OnMain(() => popup.GetVisualTreeDescendants().OfType<Label>().Where(Shown).ToList()), l => string.IsNullOrEmpty(l.Text));
             await app.OnMain(() => Press(popup, Text("Update")));
-            await Until(() => app.Phone.Opened.LastOrDefault() == new Device.Opened("Browser", "https://play.google.com/store/apps/details?id=com.example.sport", "External"), "store opened");
+            await app.Until(() => app.Phone.Opened.LastOrDefault() == new Device.Opened("Browser", "https://play.google.com/store/apps/details?id=com.example.sport", "External"), "store opened");
             await app.OnMain(() => Press(popup, Text("NotNow")));
-            await Until(() => !MopupService.Instance.PopupStack.Contains(popup), "update popup closed");
+            await app.Until(() => !MopupService.Instance.PopupStack.Contains(popup), "update popup closed");
         }
         FirebaseRemoteConfig.Instance.ServerValues.Remove(key);
     }

@@ -22,6 +22,7 @@ using Sportsbook.Native.Resources.Helpers;
 using Sportsbook.Native.ViewModels;
 using Sportsbook.Native.ViewModels.Profile;
 using Xunit;
+using static Sportsbook.Native.Tests.PhoneFixture;
 using WebView = Android.Webkit.WebView;
 
 namespace Sportsbook.Native.Tests;
@@ -45,11 +46,11 @@ public class BackendJobTests(PhoneFixture app)
 
             lock (Data) Data.AllowedNetworks.Clear();
             await ResumeAndAwaitGeoCheck();
-            await Until(GeoAlertShown, "the geo alert");
+            await app.Until(GeoAlertShown, "the geo alert");
 
             lock (Data) Data.AllowedNetworks.AddRange(allowed);
             await ResumeAndAwaitGeoCheck();
-            await Until(() => !GeoAlertShown(), "the geo alert to close");
+            await app.Until(() => !GeoAlertShown(), "the geo alert to close");
         }
         finally
         {
@@ -65,16 +66,16 @@ public class BackendJobTests(PhoneFixture app)
         {
             await SignIn(user);
             await app.OnMain(Resume);
-            await Until(() => R.CurrentBalance?.Id == user.Id, "the balance");
+            await app.Until(() => R.CurrentBalance?.Id == user.Id, "the balance");
             Assert.Equal((43.21, "EUR"), (R.CurrentBalance.BalanceAmount, R.CurrentBalance.CurrencyItem?.Abbreviation));
 
             // The page tells of a bet: the app polls until the server's amount changes.
-            var web = await app.OnMain(() => SportsbookWebView());
+            var web = await app.OnMain(() => SportsbookWeb);
             var asked = BalanceRequests(user);
             web.CallJavascriptInterface("nativeapp", "message", "{\"action\":\"betPlaced\",\"payload\":{\"amount\":500,\"currency\":1,\"betId\":\"T5\"}}");
-            await Until(() => BalanceRequests(user) > asked, "the first balance poll");
+            await app.Until(() => BalanceRequests(user) > asked, "the first balance poll");
             lock (Data) user.Balance = 3821;
-            await Until(() => R.CurrentBalance?.BalanceAmount == 38.21, "the balance after the bet", seconds: 8);
+            await app.Until(() => R.CurrentBalance?.BalanceAmount == 38.21, "the balance after the bet", seconds: 8);
 
             var profile = await app.OnMain(() => new ProfilePageViewModel());
             await app.OnMain(() => profile.ShowAmountCommand.Execute(null));
@@ -102,11 +103,11 @@ public class BackendJobTests(PhoneFixture app)
             await app.OnMain(() => Settings.UserCurrencyId = 1);
             await Task.Delay(600); // GoTo drops a tap within 500 ms of the last one
             await app.OnMain(() => SystemResources.GoTo(nameof(ProfilePage)));
-            await Until(() => Shell.Current.CurrentPage is ProfilePage, "the profile page");
+            await app.Until(() => Shell.Current.CurrentPage is ProfilePage, "the profile page");
 
             await app.OnMain(() => CoreClientHelper.SignOut());
 
-            await Until(() => Shell.Current.CurrentPage is MainPage, "the home page");
+            await app.Until(() => Shell.Current.CurrentPage is MainPage, "the home page");
             Assert.Contains(app.Backend.Requests, r => r.Path is "/sport" or "/new/sport" && r.Authorization == "Bearer " + token);
             Assert.Equal((false, true, 0, NavBarItemTypeEnum.Profile),
                 await app.OnMain(() => (R.IsAuthorized, string.IsNullOrEmpty(R.SportAuthToken), Settings.UserCurrencyId, tab)));
@@ -139,7 +140,7 @@ public class BackendJobTests(PhoneFixture app)
         {
             await SignIn(user);
 
-            await Until(() => JniJournal.Calls.Any(c => c.Member == "setContactKey" && user.ContactKey.Equals(c.Args[0])), "the contact key");
+            await app.Until(() => JniJournal.Calls.Any(c => c.Member == "setContactKey" && user.ContactKey.Equals(c.Args[0])), "the contact key");
             var editor = JniJournal.Calls.Last(c => c.Member == "setContactKey" && user.ContactKey.Equals(c.Args[0])).Target;
             Assert.Equal(new[] { "setContactKey", "commit" }, JniJournal.Calls.Where(c => c.Target == editor).Select(c => c.Member));
             Assert.Equal(user.ContactKey, R.MarketingCloudeData?.ContactKey);
@@ -165,7 +166,7 @@ public class BackendJobTests(PhoneFixture app)
             await app.OnMain(() => viewModel.OpenPdfCommand.Execute(SolmeDexStaticData.BaseWebSiteUrl + path));
 
             var file = Path.Combine(FileSystem.Current.CacheDirectory, name);
-            await Until(() => app.Phone.Opened.Skip(opened).Any(o => o.Service == "Launcher" && o.Target == file), $"{name} opened");
+            await app.Until(() => app.Phone.Opened.Skip(opened).Any(o => o.Service == "Launcher" && o.Target == file), $"{name} opened");
             Assert.Equal(bytes, File.ReadAllBytes(file));
         }
     }
@@ -182,7 +183,7 @@ public class BackendJobTests(PhoneFixture app)
 
             await app.OnMain(async () => await LoadServiceDataHelper.LoadBalance());
 
-            await Until(() => !R.IsAuthorized, "the sign-out");
+            await app.Until(() => !R.IsAuthorized, "the sign-out");
             Assert.Contains(app.Backend.Requests, r => r.Path is "/sport" or "/new/sport" && r.Authorization == "Bearer " + token);
         }
         finally
@@ -232,7 +233,7 @@ public class BackendJobTests(PhoneFixture app)
     {
         var checks = GeoChecks();
         await app.OnMain(Resume);
-        await Until(() => GeoChecks() > checks, "the geo check");
+        await app.Until(() => GeoChecks() > checks, "the geo check");
         await Task.Delay(300); // the app's answer to it
     }
 
@@ -243,20 +244,6 @@ public class BackendJobTests(PhoneFixture app)
 
     static bool GeoAlertShown() =>
         MopupService.Instance.PopupStack.OfType<AlertPage>().Any(p => p.Params.Title == LanguageHelper.GetString("GeoLocationTitle"));
-
-    static WebView SportsbookWebView() =>
-        (WebView)Application.Current.Windows[0].GetVisualTreeDescendants().OfType<WebViewControl>()
-            .First(w => w.BindingContext is SportsBookViewModel).Handler.PlatformView;
-
-    async Task Until(Func<bool> condition, string what, int seconds = 10)
-    {
-        var end = DateTime.Now.AddSeconds(seconds);
-        while (!await app.OnMain(condition))
-        {
-            Assert.True(DateTime.Now < end, $"Timed out waiting for {what}.");
-            await Task.Delay(50);
-        }
-    }
 
     #endregion
 }

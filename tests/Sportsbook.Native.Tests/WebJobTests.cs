@@ -31,6 +31,7 @@ using Sportsbook.Native.ViewModels.Common;
 using Sportsbook.Native.ViewModels.Poker;
 using Sportsbook.Native.Views;
 using Xunit;
+using static Sportsbook.Native.Tests.PhoneFixture;
 using Application = Microsoft.Maui.Controls.Application;
 using ScreenOrientation = Android.Content.PM.ScreenOrientation;
 using WebView = Android.Webkit.WebView;
@@ -51,20 +52,12 @@ public class WebJobTests
 
     #region Helpers
 
-    /// <summary>Waits until the condition, read on the main thread, holds.</summary>
-    async Task Until(Func<bool> condition, string what)
-    {
-        for (var clock = Stopwatch.StartNew(); !await app.OnMain(condition); await Task.Delay(20))
-            if (clock.Elapsed > TimeSpan.FromSeconds(10))
-                throw new TimeoutException(what);
-    }
-
     /// <summary>Does what opens a page, past the app's 500 ms navigation debounce, and waits for the page.</summary>
     async Task<T> Open<T>(Action action) where T : Page
     {
         await Task.Delay(600);
         await app.OnMain(action);
-        await Until(() => Current is T, typeof(T).Name);
+        await app.Until(() => Current is T, typeof(T).Name);
         return await app.OnMain(() => (T)Current);
     }
 
@@ -72,16 +65,11 @@ public class WebJobTests
     {
         var page = await app.OnMain(() => Current);
         await app.OnMain(() => SystemResources.GoBack());
-        await Until(() => Current != page, "back");
+        await app.Until(() => Current != page, "back");
     }
 
-    static Page Current => Shell.Current.CurrentPage;
-    static MainPage Root => (MainPage)((IShellContentController)Shell.Current.CurrentItem.CurrentItem.CurrentItem).Page;
-    static MainPageViewModel Bar => (MainPageViewModel)Root.BindingContext;
-    static NavBarItem Tab(NavBarItemTypeEnum type) => Bar.NavBarItems.Single(i => i.ItemType == type);
-    static SportsBookView SportsView => Root.GetVisualTreeDescendants().OfType<SportsBookView>().Single();
+    static SportsBookView SportsView => Home.GetVisualTreeDescendants().OfType<SportsBookView>().Single();
     static WebView WebOf(IVisualTreeElement holder) => (WebView)holder.GetVisualTreeDescendants().OfType<WebViewControl>().First().Handler.PlatformView;
-    static WebView Sports => WebOf(SportsView);
     static int Count(WebView web, string script) => web.EvaluatedScripts.Count(s => s == script);
     int CameraRequests() => app.Phone.PermissionRequests.Count(p => p == typeof(Permissions.Camera));
     /// <summary>The Adjust event tracked with this value (a bet id, a user id), or null.</summary>
@@ -103,7 +91,7 @@ public class WebJobTests
     /// <summary>The sportsbook page asks to sign in: returns the login page's web view.</summary>
     async Task<WebView> OpenLogin()
     {
-        var sports = await app.OnMain(() => Sports);
+        var sports = await app.OnMain(() => SportsbookWeb);
         var page = await Open<SolmeDexLoginPage>(() => Say(sports, "{'action':'login'}"));
         return await app.OnMain(() => WebOf(page));
     }
@@ -121,14 +109,14 @@ public class WebJobTests
         login ??= await OpenLogin();
         SetSessionCookies(user);
         await app.OnMain(() => login.ShowPage(SportsSite + "/home/wrapper/dashboard"));
-        await Until(() => Current is not SolmeDexLoginPage && SystemResources.Resources.IsAuthorized, "signed in");
+        await app.Until(() => Current is not SolmeDexLoginPage && SystemResources.Resources.IsAuthorized, "signed in");
     }
 
     /// <summary>Signs out (back home), or goes home when a failed sign-in left pages open.</summary>
     async Task SignOutAndGoHome()
     {
         await app.OnMain(() => { if (SystemResources.Resources.IsAuthorized) CoreClientHelper.SignOut(goProfileTab: false); else _ = SystemResources.GoHome(); });
-        await Until(() => !SystemResources.Resources.IsAuthorized && Current is MainPage, "signed out");
+        await app.Until(() => !SystemResources.Resources.IsAuthorized && Current is MainPage, "signed out");
     }
 
     #endregion
@@ -139,7 +127,7 @@ public class WebJobTests
     public async Task LoginViewHandlesSignUpAndProfilePagesAndBlankLinksThenSignsInWithTheSitesCookies()
     {
         var user = NewUser();
-        var sports = await app.OnMain(() => Sports);
+        var sports = await app.OnMain(() => SportsbookWeb);
         app.Phone.Permissions[typeof(Permissions.Camera)] = PermissionStatus.Denied;
         var login = await OpenLogin();
         var asked = CameraRequests();
@@ -149,12 +137,12 @@ public class WebJobTests
             await app.OnMain(() => login.ShowPage("https://inscription.turf-operator.example/?typeCompte=2010"));
             await app.OnMain(() => login.ShowPage("https://compte.turf-operator.example/gerer/profil"));
             Say(login, "{'action':'BlankUrlAction','payload':{'url':'https://www.turf-operator.example/turf/faq/'}}");
-            await Until(() => login.LoadedUrls[^1] == "https://www.turf-operator.example/turf/faq/", "blank link loads in the login view");
+            await app.Until(() => login.LoadedUrls[^1] == "https://www.turf-operator.example/turf/faq/", "blank link loads in the login view");
             Assert.Equal(asked + 2, CameraRequests());
             Assert.Equal(1, Count(login, SystemResources.GetSignUpAdjustScript()));
 
             await SignIn(user, login);
-            await Until(() => SystemResources.Resources.MarketingCloudeData?.ContactKey == user.ContactKey, "contact key");
+            await app.Until(() => SystemResources.Resources.MarketingCloudeData?.ContactKey == user.ContactKey, "contact key");
             Assert.Equal((user.UserToken, user.AuthToken), (SystemResources.Resources.SportAuthToken, SystemResources.Resources.RenvavexAuthToken));
             Assert.Equal(1, Count(sports, TokenScript(user)));
         }
@@ -174,25 +162,25 @@ public class WebJobTests
             var asked = sensor.Requests.Count;
             Say(login, Biometrics("UserClickedBiometricToggle", "{'value':true}"));
             Say(login, Biometrics("EnableBiometrics", "{'pin':'1234','username':'jo','birthdate':'01/02/1990'}"));
-            await Until(() => Count(login, "window.biometricsHandler.biometricsEnabled(true);") == 1, "biometrics enabled");
+            await app.Until(() => Count(login, "window.biometricsHandler.biometricsEnabled(true);") == 1, "biometrics enabled");
             Assert.Equal((true, asked + 1), (Settings.BiometricsEnabled, sensor.Requests.Count));
 
             Say(login, Biometrics("ProcessBiometricAuthentication"));
-            await Until(() => login.EvaluatedScripts.Any(s => s.Contains("processBiometricAuthentication(true, 'jo', '1234', '01/02/1990')")), "stored login sent");
+            await app.Until(() => login.EvaluatedScripts.Any(s => s.Contains("processBiometricAuthentication(true, 'jo', '1234', '01/02/1990')")), "stored login sent");
             sensor.Answer = AuthenticationResultStatus.Failed;
             Say(login, Biometrics("ProcessBiometricAuthentication"));
-            await Until(() => sensor.Requests.Count == asked + 3, "sensor asked");
+            await app.Until(() => sensor.Requests.Count == asked + 3, "sensor asked");
             sensor.Answer = AuthenticationResultStatus.Succeeded;
             Say(login, Biometrics("ResetAuthentication"));
             Say(login, Biometrics("UserClickedBiometricToggle", "{'value':false}"));
-            await Until(() => !Settings.BiometricsEnabled, "biometrics off");
+            await app.Until(() => !Settings.BiometricsEnabled, "biometrics off");
             Assert.Null((await Secure.GetRenvavexLoginData()).Pin);
             Assert.Equal(1, Count(login, "window.biometricsHandler.biometricsAccepted();"));
 
             SetSessionCookies(user);
             await app.OnMain(() => login.ShowPage("https://login.turf-operator.example/new/sport/biometrie"));
             Say(login, Biometrics("BiometricsEnabled"));
-            await Until(() => Current is not SolmeDexLoginPage && SystemResources.Resources.SportAuthToken == user.UserToken, "signed in");
+            await app.Until(() => Current is not SolmeDexLoginPage && SystemResources.Resources.SportAuthToken == user.UserToken, "signed in");
         }
         finally
         {
@@ -205,7 +193,7 @@ public class WebJobTests
     [Fact]
     public async Task SportsbookPageMessagesMoveTheAppAndThePage()
     {
-        var sports = await app.OnMain(() => Sports);
+        var sports = await app.OnMain(() => SportsbookWeb);
         var vm = await app.OnMain(() => (SportsBookViewModel)SportsView.BindingContext);
         await app.OnMain(() => vm.CurrentPageType = NavBarItemTypeEnum.Home);
         try
@@ -215,7 +203,7 @@ public class WebJobTests
             Say(sports, $"{{'action':'redirectUrl','payload':{{'url':'{SportsSite}/home/event/3'}}}}");
             Say(sports, "{'action':'redirectUrl','payload':{'url':'/home/promotions'}}");
             Say(sports, "{'action':'shareLink','payload':{'url':'https://parisportif.turf-operator.example/e/3','title':'Match'}}");
-            await Until(() => app.Phone.Opened.Contains(new Device.Opened("Share", "https://parisportif.turf-operator.example/e/3", "Match"))
+            await app.Until(() => app.Phone.Opened.Contains(new Device.Opened("Share", "https://parisportif.turf-operator.example/e/3", "Match"))
                 && sports.EvaluatedScripts.Contains("window.postMessage({action: 'openPage',payload: {uri: '/home/promotions'}})"), "link shared, page routed");
 
             Assert.Equal((true, "/home/inplay"), (vm.CanGoBack, SystemResources.Resources.CurrentSportRoute));
@@ -234,16 +222,16 @@ public class WebJobTests
 
             var loads = sports.LoadedUrls.Count;
             Say(sports, "{'action':'internetConnection','payload':{'status':false}}");
-            await Until(() => !SystemResources.Resources.HasInternet, "offline");
+            await app.Until(() => !SystemResources.Resources.HasInternet, "offline");
             Say(sports, "{'action':'internetConnection','payload':{'status':true}}");
             Say(sports, "{'action':'refresh'}");
-            await Until(() => SystemResources.Resources.HasInternet && sports.LoadedUrls.Count == loads + 2, "page reloaded when online and on refresh");
+            await app.Until(() => SystemResources.Resources.HasInternet && sports.LoadedUrls.Count == loads + 2, "page reloaded when online and on refresh");
         }
         finally
         {
             Say(sports, "{'action':'didNavigate','payload':{'url':'/home/wrapper/dashboard'}}");
             Say(sports, "{'action':'navBarCount','payload':{'inPlayCount':0,'myBetsCount':0}}");
-            await Until(() => !vm.CanGoBack && vm.CurrentPageType == NavBarItemTypeEnum.Home, "put back");
+            await app.Until(() => !vm.CanGoBack && vm.CurrentPageType == NavBarItemTypeEnum.Home, "put back");
             await SignOutAndGoHome();
         }
     }
@@ -252,20 +240,20 @@ public class WebJobTests
     public async Task SignedInSportsbookTracksBetsReloadsTheBalanceStartsWithItsSettingsAndSignsOutWhenThePageDoes()
     {
         var user = NewUser();
-        var sports = await app.OnMain(() => Sports);
+        var sports = await app.OnMain(() => SportsbookWeb);
         var betId = Guid.NewGuid().ToString();
         async Task BalanceAfter(string message, long balance)
         {
             user.Balance = balance;
             Say(sports, message);
-            await Until(() => SystemResources.Resources.CurrentBalance.BalanceAmount == balance / 100d, message);
+            await app.Until(() => SystemResources.Resources.CurrentBalance.BalanceAmount == balance / 100d, message);
         }
         try
         {
             await SignIn(user);
             // The app comes back to the front: the balance loads, as reloads compare with it.
             await app.OnMain(() => ((IWindow)Application.Current.Windows[0]).Resumed());
-            await Until(() => SystemResources.Resources.CurrentBalance?.BalanceAmount == 42, "balance");
+            await app.Until(() => SystemResources.Resources.CurrentBalance?.BalanceAmount == 42, "balance");
             await BalanceAfter("{'action':'balanceChange'}", 5000);
             await BalanceAfter($"{{'action':'betPlaced','payload':{{'currency':1,'amount':2000,'betId':'{betId}','sportName':'Tennis'}}}}", 3000);
             await BalanceAfter("{'action':'cashedOut'}", 9000);
@@ -273,7 +261,7 @@ public class WebJobTests
 
             // The page starts with the app's settings and the token in its local storage.
             Say(sports, "{'action':'didNavigate','payload':{'url':'/home/wrapper/sports/football'}}");
-            await Until(() => SystemResources.Resources.CurrentSportRoute == "/home/wrapper/sports/football", "route");
+            await app.Until(() => SystemResources.Resources.CurrentSportRoute == "/home/wrapper/sports/football", "route");
             await app.OnMain(() => sports.ShowPage(sports.Url));
             Say(sports, "{'action':'didNavigate','payload':{'url':'/home/wrapper/dashboard'}}");
             foreach (var part in new[] { "setItem('platform', 'Android');", "setItem('sb-lang', 'fr');", "setItem('sb-theme', 'light');",
@@ -283,12 +271,12 @@ public class WebJobTests
             Say(sports, "{'action':'login'}");
             Say(sports, "{'action':'refresh'}");
             Say(sports, "{'action':'userUnauthorized'}");
-            await Until(() => Count(sports, TokenScript(user)) == 3, "token sent again");
+            await app.Until(() => Count(sports, TokenScript(user)) == 3, "token sent again");
             Assert.True(SystemResources.Resources.IsAuthorized);
 
             var logouts = Count(sports, "window.postMessage({ action: 'logout' });");
             Say(sports, "{'action':'userUnauthorized'}");
-            await Until(() => !SystemResources.Resources.IsAuthorized && Count(sports, "window.postMessage({ action: 'logout' });") == logouts + 1, "signed out");
+            await app.Until(() => !SystemResources.Resources.IsAuthorized && Count(sports, "window.postMessage({ action: 'logout' });") == logouts + 1, "signed out");
         }
         finally { await SignOutAndGoHome(); }
     }
@@ -309,7 +297,7 @@ public class WebJobTests
         Say(web, $"{{'command':'signup','parameters':{{'userId':'{signUp}','montant':'0','codePromo':'SPORT'}}}}");
         Say(web, $"{{'command':'deposit','parameters':{{'userId':'{deposit}','montant':'10','codePromo':''}}}}");
         Say(web, "{'action':'BlankUrlAction','payload':{'url':'https://www.turf-operator.example/cgu'}}");
-        await Until(() => Tracked(deposit) != null && app.Phone.Opened.Contains(terms), "reported and opened");
+        await app.Until(() => Tracked(deposit) != null && app.Phone.Opened.Contains(terms), "reported and opened");
 
         Assert.Equal((LanguageHelper.GetString("Registration"), url, false), (vm.Title, web.LoadedUrls[^1], vm.IsBusy));
         Assert.Equal(asked + 1, CameraRequests());
@@ -319,9 +307,9 @@ public class WebJobTests
 
         await app.OnMain(() => web.FollowLink(url + "&etape=2"));
         await app.OnMain(() => vm.NavigateBackCommand.Execute(null));
-        await Until(() => web.EvaluatedScripts[^1] == "history.back()", "back in the page's history");
+        await app.Until(() => web.EvaluatedScripts[^1] == "history.back()", "back in the page's history");
         await app.OnMain(() => vm.NavigateBackCommand.Execute(null));
-        await Until(() => Current != page, "page closes");
+        await app.Until(() => Current != page, "page closes");
     }
 
     [Fact]
@@ -330,7 +318,7 @@ public class WebJobTests
         var tab = await app.OnMain(() => Tab(NavBarItemTypeEnum.Poker));
         await Task.Delay(600);
         await app.OnMain(() => Bar.NavBarItemCommand.Execute(tab));
-        await Until(() => tab.ContentView.GetVisualTreeDescendants().OfType<WebViewControl>().Single().Handler != null, "poker tab shown");
+        await app.Until(() => tab.ContentView.GetVisualTreeDescendants().OfType<WebViewControl>().Single().Handler != null, "poker tab shown");
         var poker = await app.OnMain(() => WebOf(tab.ContentView));
         try
         {
@@ -343,14 +331,14 @@ public class WebJobTests
             foreach (var answer in new[] { "No", "Leave" })
             {
                 await app.OnMain(() => vm.CloseCommand.Execute(null));
-                await Until(() => MopupService.Instance.PopupStack.LastOrDefault() is AlertPage, "asked");
+                await app.Until(() => MopupService.Instance.PopupStack.LastOrDefault() is AlertPage, "asked");
                 await app.OnMain(() => ((IButtonController)MopupService.Instance.PopupStack[^1].GetVisualTreeDescendants().OfType<Button>()
                     .First(b => b.IsVisible && b.Text == LanguageHelper.GetString(answer))).SendClicked());
-                await Until(() => MopupService.Instance.PopupStack.Count == 0, "answered");
+                await app.Until(() => MopupService.Instance.PopupStack.Count == 0, "answered");
                 if (answer == "No")
                     Assert.Same(table, await app.OnMain(() => Current));
             }
-            await Until(() => Current != table, "table closes");
+            await app.Until(() => Current != table, "table closes");
 
             var deposit = await Open<WebViewPage>(() => Say(poker, "'poker-user-has-no-funds'"));
             Assert.Equal(SolmeDexStaticData.GetUrl(UrlType.PokerDeposit), await app.OnMain(() => WebOf(deposit).LoadedUrls[^1]));
@@ -360,7 +348,7 @@ public class WebJobTests
         {
             await Task.Delay(600);
             await app.OnMain(() => Bar.NavBarItemCommand.Execute(Tab(NavBarItemTypeEnum.Home)));
-            await Until(() => Bar.SportsBookIsVisible, "home tab back");
+            await app.Until(() => Bar.SportsBookIsVisible, "home tab back");
         }
     }
 
@@ -379,7 +367,7 @@ public class WebJobTests
     [Fact]
     public async Task ChromeClientPicksAPhotoForThePageShowsFullScreenVideoAndGrantsTheCamera()
     {
-        var web = await app.OnMain(() => Sports);
+        var web = await app.OnMain(() => SportsbookWeb);
         var (activity, chrome, callback) = (app.Activity, web.WebChromeClient, new Recorder());
         var video = new Android.Views.View(activity);
         var (decor, bars) = ((Android.Views.ViewGroup)activity.Window.DecorView, (Android.Views.WindowInsetsController)activity.Window.InsetsController);
@@ -444,7 +432,7 @@ public class WebJobTests
     public async Task KeyboardHidesTheBottomBarWhileShown()
     {
         var decor = app.Activity.Window.DecorView;
-        var bar = await app.OnMain(() => Root.GetVisualTreeDescendants().OfType<CustomBottomNavBar>().Single());
+        var bar = await app.OnMain(() => Home.GetVisualTreeDescendants().OfType<CustomBottomNavBar>().Single());
         Task<bool> BarShownWhenVisibleTo(int bottom) => app.OnMain(() =>
         {
             decor.Height = 2400;
@@ -460,7 +448,7 @@ public class WebJobTests
     [Fact]
     public async Task PullRefreshesTheSportsbookUnlessAPopupIsOpenOrThePageIsScrolled()
     {
-        var web = await app.OnMain(() => Sports);
+        var web = await app.OnMain(() => SportsbookWeb);
         var layout = await app.OnMain(() => (MauiSwipeRefreshLayout)SportsView.GetVisualTreeDescendants().OfType<RefreshView>().Single().Handler.PlatformView);
         var reloads = Count(web, "window.location.reload();");
         Task<bool> PullAfter(string message) { Say(web, message); return app.OnMain(layout.Pull); }
@@ -470,7 +458,7 @@ public class WebJobTests
         Assert.True(await PullAfter("{'action':'popupStatus','payload':{'status':false}}"));
         Assert.False(await PullAfter("{'action':'scrollY','payload':{'amount':300.4}}"));
         Assert.True(await PullAfter("{'action':'scrollY','payload':{'amount':0}}"));
-        await Until(() => Count(web, "window.location.reload();") == reloads + 3, "reload posted for each refresh");
+        await app.Until(() => Count(web, "window.location.reload();") == reloads + 3, "reload posted for each refresh");
     }
 
     #endregion
