@@ -142,8 +142,7 @@ public partial class App
                 {
                     ShowGeoLocation = false;
                     SystemResources.Resources.IsPopupDialogOpen = false;
-                    var popup = new PopupNavigation();
-                    await popup.PopAsync();
+                    await MopupService.Instance.PopAsync();
                 }
             }
             else

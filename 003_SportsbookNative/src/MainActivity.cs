@@ -34,6 +34,7 @@ public class MainActivity : MauiAppCompatActivity, IOnDeviceIdsRead
 
     private bool adjustInited;
     private ITransactionTracer loadTransaction;
+    private Action<string> trackingChanged;
 
     public static IValueCallback mUploadCallbackAboveL;
     public static Android.Net.Uri imageUri;
@@ -55,7 +56,7 @@ public class MainActivity : MauiAppCompatActivity, IOnDeviceIdsRead
             TaskScheduler.UnobservedTaskException += TaskSchedulerOnUnobservedTaskException;
             // Lets InitAdjust run when the user later allows tracking; its adjustInited check
             // makes repeat calls return without work.
-            Settings.OnSettingsChanged += (property) =>
+            Settings.OnSettingsChanged += trackingChanged = (property) =>
             {
                 if (property == nameof(Settings.IsTrackingAllowed))
                 {
@@ -89,13 +90,22 @@ public class MainActivity : MauiAppCompatActivity, IOnDeviceIdsRead
             
             SystemResources.LoadHomePageTimeTransaction.SetTag(SystemResources.SentryDeviceTypeTag, DevicePlatform.Android.ToString());
             loadTransaction.SetTag(SystemResources.SentryDeviceTypeTag, DevicePlatform.Android.ToString());
-            
-            base.OnCreate(savedInstanceState);
         }
         catch (Exception exception)
         {
             SystemResources.LogError(exception);
         }
+
+        // Outside the try, so a failed set-up above still creates the window.
+        base.OnCreate(savedInstanceState);
+    }
+
+    protected override void OnDestroy()
+    {
+        // The settings event is static: a destroyed activity leaves it, so only the live one
+        // starts Adjust.
+        Settings.OnSettingsChanged -= trackingChanged;
+        base.OnDestroy();
     }
     static void CurrentDomainOnUnhandledException(object sender, UnhandledExceptionEventArgs args)
     {

@@ -1,5 +1,5 @@
-// Stands in for Mopups' navigation (MopupService, PopupNavigation): the phone has one popup layer,
-// so every PopupNavigation works on the same stack of open popups.
+// Stands in for Mopups' navigation (MopupService, PopupNavigation): each PopupNavigation keeps its own
+// stack of the popups it opened; the app's popups go through the one MopupService.Instance.
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -15,8 +15,8 @@ namespace Mopups.Services
 
     public class PopupNavigation
     {
-        // The one popup layer: the last page is the one on top.
-        private static readonly List<PopupPage> Stack = new List<PopupPage>();
+        // This navigation's popups: the last page is the one on top.
+        private readonly List<PopupPage> Stack = new List<PopupPage>();
 
         /// <summary>The open popups, the bottom one first.</summary>
         public IReadOnlyList<PopupPage> PopupStack

@@ -123,6 +123,13 @@ public class AppJobTests
     [Fact]
     public async Task BarTapsShowNativeViewsOrOpenTheSportsbookPageOnceAndCountsReachTheirItems()
     {
+        // A bar shows its first item as it is made: the sportsbook opens that item's page.
+        await Tap(NavBarItemTypeEnum.Home);
+        MainPageViewModel bar = null;
+        var made = await ScriptsDuring(() => app.OnMain(() => { bar = new MainPageViewModel(); }));
+        CommunityToolkit.Mvvm.Messaging.WeakReferenceMessenger.Default.UnregisterAll(bar);
+        Assert.Contains("window.postMessage({action: 'openPage',payload: {route: 'OPEN_HOME'}})", made);
+
         await Tap(NavBarItemTypeEnum.Menu);
         await app.OnMain(() => Bar.NavBarItemCommand.Execute(Tab(NavBarItemTypeEnum.Sport)));
         var menu = await app.OnMain(() => (Bar.CurrentView, Bar.SportsBookIsVisible, Selected: Bar.NavBarItems.Single(i => i.IsSelected).ItemType));
@@ -151,6 +158,8 @@ public class AppJobTests
             await NextTap();
             await app.OnMain(() => { Settings.IsTrackingModalShowed = false; SystemResources.GoTo(nameof(ConfirmTrakingPage)); });
             await app.Until(() => Current is ConfirmTrakingPage, "consent page");
+            Assert.Equal(new[] { SystemResources.Resources.SafeAreaTopHeight, SystemResources.Resources.SafeAreaBottomHeight },
+                await app.OnMain(() => Current.GetVisualTreeDescendants().OfType<SafeAreaControl>().Select(s => s.HeightRequest).ToArray()));
             await NextTap();
             await app.OnMain(() => Press(Current, Text("Next")));
             await app.Until(() => MopupService.Instance.PopupStack.LastOrDefault() is AlertPage, "consent question");
@@ -249,7 +258,7 @@ public class AppJobTests
     public async Task ProfileCommandsOpenTheirPagesAndTheAmountChoiceIsStored()
     {
         await NextTap();
-        await app.OnMain(() => SystemResources.GoTo(nameof(ProfilePage)));
+        SystemResources.GoTo(nameof(ProfilePage)); // off the main thread, where the navigation is queued
         await app.Until(() => Current is ProfilePage, "profile page");
         var profile = await app.OnMain(() => (ProfilePageViewModel)Current.BindingContext);
         const string compte = "https://compte.turf-operator.example/", query = "?typeCompte=2010&clientApi=79";
@@ -275,8 +284,22 @@ public class AppJobTests
         await app.OnMain(() => profile.ShowAmountCommand.Execute(null));
         Assert.Equal(shown, await app.OnMain(() => Settings.ShowBalanceAmount));
 
+        // Home tells the pages opened since (the profile page), not the main page.
+        var left = (profile: 0, main: 0);
+        await app.OnMain(() => { profile.OnDisappearing += () => left.profile++; Bar.OnDisappearing += () => left.main++; });
         await GoHome();
+        Assert.Equal((1, 0), left);
+
+        // A profile model that nothing holds any more is collected.
+        var closed = UnheldProfileModel();
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+        GC.Collect();
+        Assert.False(closed.IsAlive);
     }
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    static WeakReference UnheldProfileModel() => new(new ProfilePageViewModel());
 
     [Fact]
     public async Task AlertAnswersWithTheButtonPressed()
@@ -299,7 +322,7 @@ public class AppJobTests
     public async Task OnlyANewerRemoteVersionShowsTheUpdatePopup()
     {
         var key = ConfigHelper.Static.Config.FirebaseRemoteConfig.AppForceUpdateKey;
-        foreach (var (version, shows) in new[] { ("1.1", true), ("1.0", false), ("0.9", false) })
+        foreach (var (version, shows) in new[] { ("1.1", true), ("1.0", false), ("0.9", false), ("0.9.9", false) })
         {
             FirebaseRemoteConfig.Instance.ServerValues[key] = $"{{\"AppVersion\":\"{version}\",\"AppStoreUrl\":\"https://play.google.com/store/apps/details?id=com.example.sport\"}}";
             var fetched = new TaskCompletionSource<Java.Lang.Object>();

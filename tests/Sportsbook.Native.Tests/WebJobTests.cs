@@ -371,7 +371,9 @@ public class WebJobTests
         var (activity, chrome, callback) = (app.Activity, web.WebChromeClient, new Recorder());
         var video = new Android.Views.View(activity);
         var (decor, bars) = ((Android.Views.ViewGroup)activity.Window.DecorView, (Android.Views.WindowInsetsController)activity.Window.InsetsController);
-        var (camera, microphone) = (new PermissionRequest(PermissionRequest.ResourceVideoCapture), new PermissionRequest("android.webkit.resource.AUDIO_CAPTURE"));
+        var (operatorPage, otherPage) = (Android.Net.Uri.Parse("https://compte.turf-operator.example/"), Android.Net.Uri.Parse("https://www.example.org/"));
+        var (camera, microphone, otherCamera) = (new PermissionRequest(operatorPage, PermissionRequest.ResourceVideoCapture),
+            new PermissionRequest(operatorPage, "android.webkit.resource.AUDIO_CAPTURE"), new PermissionRequest(otherPage, PermissionRequest.ResourceVideoCapture));
 
         Assert.True(await app.OnMain(() => chrome.OnShowFileChooser(web, callback, null)));
         var (chooser, code) = activity.StartedForResult[^1];
@@ -385,9 +387,10 @@ public class WebJobTests
         await app.OnMain(() => chrome.OnHideCustomView());
         Assert.Equal((false, ScreenOrientation.Portrait, 0, 1), (decor.Children.Contains(video), activity.RequestedOrientation, bars.HiddenTypes, callback.Hidden));
 
-        await app.OnMain(() => { chrome.OnPermissionRequest(camera); chrome.OnPermissionRequest(microphone); });
+        await app.OnMain(() => { chrome.OnPermissionRequest(camera); chrome.OnPermissionRequest(microphone); chrome.OnPermissionRequest(otherCamera); });
         Assert.Equal(new[] { PermissionRequest.ResourceVideoCapture }, camera.Granted);
         Assert.Null(microphone.Granted);
+        Assert.Null(otherCamera.Granted);
     }
 
     [Fact]

@@ -32,7 +32,7 @@ public partial class RenvavexMenuFooter : ContentView
                 // 411.43 gives (411.43 - 32 - 24) / 4 ≈ 88.86 each.
                 SocialItemWidth = ((width - 32.0 - TotalPadding) / (double)ItemCount);
 
-                var legalTerms = FooterData?.legalImages.Count;
+                var legalTerms = FooterData?.legalImages?.Count;
                 var legalTermsCount = legalTerms ?? 0;
                 double legalTermsTotalPadding = ((double)legalTermsCount - 1) * 8;
                 var legalTermsWidth = DeviceDisplay.MainDisplayInfo.Width / (double)DeviceDisplay.MainDisplayInfo.Density;

@@ -110,28 +110,45 @@ namespace Sportsbook.Native.ViewModels
         {
             try
             {
+                // Both handlers below reach this model through a weak reference, so the global
+                // events do not keep the model of a closed page alive; once the model is gone, a
+                // handler removes itself at its next call.
+                var model = new WeakReference<BaseViewModel>(this);
+                System.ComponentModel.PropertyChangedEventHandler resourcesChanged = null;
+                Action<string> settingsChanged = null;
+
                 // Global resource changes are re-raised under this model's property names so
                 // bindings on IsAuthorized, CurrentBalance, KeyboardIsVisible and HasInternet
                 // refresh; other property names are ignored.
-                SystemResources.Resources.PropertyChanged += (_, args) =>
+                SystemResources.Resources.PropertyChanged += resourcesChanged = (_, args) =>
                 {
-                    if (args.PropertyName == nameof(SystemResources.Resources.IsAuthorized))
-                        OnPropertyChanged(nameof(IsAuthorized));
+                    if (!model.TryGetTarget(out var vm))
+                        SystemResources.Resources.PropertyChanged -= resourcesChanged;
+                    else if (args.PropertyName == nameof(SystemResources.Resources.IsAuthorized))
+                        vm.OnPropertyChanged(nameof(IsAuthorized));
                     else if (args.PropertyName == nameof(SystemResources.Resources.CurrentBalance))
-                        OnPropertyChanged(nameof(CurrentBalance));
+                        vm.OnPropertyChanged(nameof(CurrentBalance));
                     else if (args.PropertyName == nameof(SystemResources.Resources.KeyboardIsVisible))
-                        OnPropertyChanged(nameof(KeyboardIsVisible));
+                        vm.OnPropertyChanged(nameof(KeyboardIsVisible));
                     else if (args.PropertyName == nameof(SystemResources.Resources.HasInternet))
-                        OnPropertyChanged(nameof(HasInternet));
+                        vm.OnPropertyChanged(nameof(HasInternet));
                 };
 
                 // A language change re-raises CurrentBalance so balance text re-renders in the new
-                // language.
-                Settings.OnSettingsChanged += (propertyName) =>
+                // language; a change of the show-balance choice re-raises ShowBalanceAmount.
+                Settings.OnSettingsChanged += settingsChanged = (propertyName) =>
                 {
-                    if (propertyName == nameof(Settings.CurrentLanguage))
+                    if (!model.TryGetTarget(out var vm))
                     {
-                        OnPropertyChanged(nameof(CurrentBalance));
+                        Settings.OnSettingsChanged -= settingsChanged;
+                    }
+                    else if (propertyName == nameof(Settings.CurrentLanguage))
+                    {
+                        vm.OnPropertyChanged(nameof(CurrentBalance));
+                    }
+                    else if (propertyName == nameof(Settings.ShowBalanceAmount))
+                    {
+                        vm.OnPropertyChanged(nameof(ShowBalanceAmount));
                     }
                 };
 
@@ -230,8 +247,10 @@ namespace Sportsbook.Native.ViewModels
 
                         if (data is string url)
                         {
-                            var httpClient = new HttpClient();
-                            var response = await httpClient.GetAsync(url);
+                            using var httpClient = new HttpClient();
+                            using var response = await httpClient.GetAsync(url);
+                            // An error status throws here, so its page is logged, not opened.
+                            response.EnsureSuccessStatusCode();
                             var bytes = await response.Content.ReadAsByteArrayAsync();
                             var stream = new MemoryStream(bytes);
                             // Path.GetFileName keeps any query string, e.g. "a/doc.pdf?x=1" gives
@@ -245,8 +264,6 @@ namespace Sportsbook.Native.ViewModels
                                 fileName = "file.pdf";
                             }
                         
-                            // The response body is saved whatever the HTTP status, since the
-                            // status code is never checked.
                             await PdfService.SaveAndView(fileName, stream, PdfOpenOption.IpApp, "application/pdf");
                         }
                     }

@@ -26,13 +26,12 @@ namespace Sportsbook.Native.ViewModels
         #region Fields
 
         /// <summary>
-        /// Starts at construction time, so a tap within 500 ms of creating the view model is
-        /// dropped.
+        /// Starts long past, so the first item's click at construction is accepted.
         /// </summary>
-        private DateTime LastTap = DateTime.Now;
+        private DateTime LastTap = DateTime.MinValue;
         /// <summary>
-        /// Set by the NavBarItemClick message handler and cleared at the end of NavBarItemClick, so
-        /// it only covers the one click that message causes.
+        /// Set by the NavBarItemClick message handler and cleared at the end of NavBarItemClick and
+        /// of the handler, so it only covers the one click that message causes.
         /// </summary>
         private bool IsSendedFromOutside;
         private View _currentView;
@@ -66,14 +65,15 @@ namespace Sportsbook.Native.ViewModels
                 WeakReferenceMessenger.Default.Register<ReferenceMessenger.NavBarItemClick>(this, (obj, result) =>
                 {
                     IsSendedFromOutside = true;
-                    // An item type that is not in the bar is ignored, and the flag then stays set
-                    // until the next NavBarItemClick call.
+                    // An item type that is not in the bar is ignored. The flag is cleared after
+                    // the click in every case, also when the click was dropped.
                     var navItem = NavBarItems.FirstOrDefault(s => s.ItemType == result.Value.ItemType);
                     
                     if (navItem != null)
                     {
                         NavBarItemClick(navItem, result.Value.NavigateTo);
                     }
+                    IsSendedFromOutside = false;
                 });
 
                 // Changes only the highlight and LastNavItem. It does not swap CurrentView or send

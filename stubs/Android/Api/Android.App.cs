@@ -83,6 +83,8 @@ namespace Android.App
 
 		protected virtual void OnRestart () { }
 
+		protected virtual void OnDestroy () { }
+
 		protected virtual void OnActivityResult (int requestCode, Result resultCode, Intent data) { }
 
 		public virtual void OnRequestPermissionsResult (int requestCode, string [] permissions, [GeneratedEnum] Permission [] grantResults) { }

@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android's Android.Net.Uri (file URIs only) and Android.Provider.MediaStore's names.
+// Stand-in for Mono.Android's Android.Net.Uri (file URIs and parsed addresses) and Android.Provider.MediaStore's names.
 using Android.OS;
 using Android.Runtime;
 
@@ -12,6 +12,10 @@ namespace Android.Net
 		Uri (string uri) { this.uri = uri; }
 
 		public static Uri FromFile (Java.IO.File file) => new Uri ("file://" + file.Path);
+
+		public static Uri Parse (string uriString) => new Uri (uriString);
+
+		public string Host => System.Uri.TryCreate (uri, System.UriKind.Absolute, out var parsed) && parsed.Host.Length > 0 ? parsed.Host : null;
 
 		public override string ToString () => uri;
 	}

@@ -161,7 +161,10 @@ namespace Android.Webkit
 
 		readonly string [] resources;
 
-		public PermissionRequest (params string [] resources) { this.resources = resources; }
+		public PermissionRequest (Android.Net.Uri origin, params string [] resources) { Origin = origin; this.resources = resources; }
+
+		/// <summary>The origin of the page that asks.</summary>
+		public virtual Android.Net.Uri Origin { get; }
 
 		/// <summary>The resources the app granted, or null while none was.</summary>
 		public string [] Granted { get; private set; }

@@ -39,8 +39,9 @@ public partial class WebViewPage
                     if(!string.IsNullOrEmpty(result.Value))
                         MainWebView.EvaluateJavaScriptCommand?.Execute(result.Value);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    Sportsbook.Native.Resources.Classes.SystemResources.LogError(ex);
                 }
             });
         });

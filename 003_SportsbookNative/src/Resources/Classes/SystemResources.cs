@@ -318,12 +318,10 @@ namespace Sportsbook.Native.Resources.Classes
             try
             {
                 var page = Shell.Current.CurrentPage;
-                if (page.BindingContext != null)
+                // Only a page whose binding context is a BaseViewModel is told; any other page is
+                // still left.
+                if (page.BindingContext is BaseViewModel vm)
                 {
-                    // Any page with a binding context is assumed to have a BaseViewModel. Any
-                    // other type throws the cast exception here, which is logged, and navigation
-                    // then does not happen.
-                    BaseViewModel vm = ((BaseViewModel)page.BindingContext);
                     vm.RaiseOnDisappearing();
                 }
 
@@ -350,11 +348,10 @@ namespace Sportsbook.Native.Resources.Classes
             {
                 foreach (var page in Resources.NavigationPages)
                 {
-                    // The binding context is cast with no null check, so one tracked page without
-                    // a view model makes this throw. The list is then not reset and navigation is
-                    // skipped.
-                    BaseViewModel vm = ((BaseViewModel)page.BindingContext);
-                    vm.RaiseOnDisappearing();
+                    // A tracked page without a view model is skipped, so the list is still reset
+                    // and the app still goes home.
+                    if (page.BindingContext is BaseViewModel vm)
+                        vm.RaiseOnDisappearing();
                 }
                 Resources.NavigationPages = new List<Page>();
                 await Shell.Current.GoToAsync($"//{nameof(MainPage)}", true);
@@ -377,22 +374,25 @@ namespace Sportsbook.Native.Resources.Classes
                 // it from PageParam.
                 Resources.PageParam = param;
 
-                // Navigation is only queued here. The CurrentPage read below can still be the page
-                // being left, and that page is the one that gets OnAppearing and is added to the
-                // list.
+                // Off the main thread navigation is only queued here, so the page is read once the
+                // navigation is done: the new page is the one that gets OnAppearing and is added
+                // to the list.
                 MainThread.BeginInvokeOnMainThread(async () =>
                 {
-                    await Shell.Current.GoToAsync(url, true);
+                    try
+                    {
+                        await Shell.Current.GoToAsync(url, true);
+
+                        var page = Shell.Current.CurrentPage;
+                        if (page.BindingContext is BaseViewModel vm)
+                        {
+                            vm.RaiseOnAppearing();
+                        }
+
+                        Resources.NavigationPages.Add(page);
+                    }
+                    catch (Exception ex){LogError(ex);}
                 });
-
-                var page = Shell.Current.CurrentPage;
-                if (page.BindingContext != null)
-                {
-                    var vm = ((BaseViewModel)page.BindingContext);
-                    vm.RaiseOnAppearing();
-                }
-
-                Resources.NavigationPages.Add(page);
 
             }
             catch (Exception ex){LogError(ex);}
@@ -533,11 +533,12 @@ namespace Sportsbook.Native.Resources.Classes
                 var ret = ConvertJsonToObj<AppUpdateObject>(json);
                 if (ret == null) return;
 
-                // Versions are compared as integers after removing the dots. For example, "1.2.10"
-                // becomes 1210 and "1.3.0" becomes 130, so differing segment widths compare
-                // wrongly. Text that fails to parse becomes 0.
-                int.TryParse(ret.AppVersion.Replace(".", ""), out int currentAppVersion);
-                int.TryParse(VersionTracking.CurrentVersion.Replace(".", ""), out int appVersion);
+                // Versions are compared segment by segment ("1.2.10" is newer than "1.2.9" and older
+                // than "1.3"); a missing segment counts as 0, and text that fails to parse as 0.0.0.0.
+                static Version ParseVersion(string text) => Version.TryParse(text, out var version)
+                    ? new Version(version.Major, version.Minor, Math.Max(version.Build, 0), Math.Max(version.Revision, 0)) : new Version(0, 0, 0, 0);
+                var currentAppVersion = ParseVersion(ret.AppVersion);
+                var appVersion = ParseVersion(VersionTracking.CurrentVersion);
 
                 // The alert shows only when the advertised version is strictly greater.
                 if (currentAppVersion <= appVersion) return;

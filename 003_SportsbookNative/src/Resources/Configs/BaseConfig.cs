@@ -125,12 +125,12 @@ public class BaseConfig
 
     private Thickness GetMargin(string margin)
     {
-        // A string with fewer than four parts throws IndexOutOfRangeException. double.Parse uses
-        // the current culture, so a culture with a comma as the decimal separator would misread
-        // values like "1.5".
+        // A string with fewer than four parts throws IndexOutOfRangeException. Values are read
+        // with the invariant culture, so "1.5" means one and a half on every device.
         var bits = margin.Split(",");
+        var invariant = System.Globalization.CultureInfo.InvariantCulture;
 
-        return new Thickness(double.Parse(bits[0]), double.Parse(bits[1]), double.Parse(bits[2]), double.Parse(bits[3]));
+        return new Thickness(double.Parse(bits[0], invariant), double.Parse(bits[1], invariant), double.Parse(bits[2], invariant), double.Parse(bits[3], invariant));
     }
 }
 

@@ -28,11 +28,19 @@ public partial class GamblingInvolvesControl : Grid
     {
         InitializeComponent();
 
-        SystemResources.Resources.PropertyChanged += (s, w) =>
+        // The handler holds the banner weakly, so a closed page's banner can be collected; the
+        // handler then removes itself.
+        var banner = new WeakReference<GamblingInvolvesControl>(this);
+        System.ComponentModel.PropertyChangedEventHandler scrolled = null;
+        SystemResources.Resources.PropertyChanged += scrolled = (s, w) =>
         {
-            if (w.PropertyName == nameof(SystemResources.Resources.SportWebViewScrollY))
+            if (!banner.TryGetTarget(out var self))
             {
-                 ResizeBanner();
+                SystemResources.Resources.PropertyChanged -= scrolled;
+            }
+            else if (w.PropertyName == nameof(SystemResources.Resources.SportWebViewScrollY))
+            {
+                 self.ResizeBanner();
             }
         };
 

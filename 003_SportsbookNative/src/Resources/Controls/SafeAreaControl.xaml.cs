@@ -2,9 +2,13 @@ namespace Sportsbook.Native.Resources.Controls;
 
 public class SafeAreaControl : Grid
 {
+    // A position set after construction (from XAML or a caller) takes its side's height at once.
     public static readonly BindableProperty SafeAreaPositionProperty = BindableProperty.Create("SafeAreaPosition",
                                 typeof(SafeAreaPositionEnum),
-                                typeof(SafeAreaControl));
+                                typeof(SafeAreaControl),
+                                propertyChanged: (bindable, oldValue, newValue) => ((SafeAreaControl)bindable).HeightRequest = (SafeAreaPositionEnum)newValue == SafeAreaPositionEnum.Bottom
+                                    ? Sportsbook.Native.Resources.Classes.SystemResources.Resources.SafeAreaBottomHeight
+                                    : Sportsbook.Native.Resources.Classes.SystemResources.Resources.SafeAreaTopHeight);
     public SafeAreaPositionEnum SafeAreaPosition
     {
         get => (SafeAreaPositionEnum)GetValue(SafeAreaPositionProperty);
@@ -15,27 +19,35 @@ public class SafeAreaControl : Grid
         try
         {
             // Follows later inset changes, but only for the side matching SafeAreaPosition, so one
-            // handler serves both top and bottom bars.
-            Sportsbook.Native.Resources.Classes.SystemResources.Resources.PropertyChanged += (sender, e) =>
+            // handler serves both top and bottom bars. It holds the control weakly, so a closed
+            // page's control can be collected; the handler then removes itself.
+            var control = new WeakReference<SafeAreaControl>(this);
+            System.ComponentModel.PropertyChangedEventHandler insetsChanged = null;
+            Sportsbook.Native.Resources.Classes.SystemResources.Resources.PropertyChanged += insetsChanged = (sender, e) =>
             {
-                if (e.PropertyName == "SafeAreaTopHeight")
+                if (!control.TryGetTarget(out var self))
                 {
-                    if (SafeAreaPosition == SafeAreaPositionEnum.Top)
+                    Sportsbook.Native.Resources.Classes.SystemResources.Resources.PropertyChanged -= insetsChanged;
+                }
+                else if (e.PropertyName == "SafeAreaTopHeight")
+                {
+                    if (self.SafeAreaPosition == SafeAreaPositionEnum.Top)
                     {
-                        this.HeightRequest = Sportsbook.Native.Resources.Classes.SystemResources.Resources.SafeAreaTopHeight;
+                        self.HeightRequest = Sportsbook.Native.Resources.Classes.SystemResources.Resources.SafeAreaTopHeight;
                     }
                 }
                 else if (e.PropertyName == "SafeAreaBottomHeight")
                 {
-                    if (SafeAreaPosition == SafeAreaPositionEnum.Bottom)
+                    if (self.SafeAreaPosition == SafeAreaPositionEnum.Bottom)
                     {
-                        this.HeightRequest = Sportsbook.Native.Resources.Classes.SystemResources.Resources.SafeAreaBottomHeight;
+                        self.HeightRequest = Sportsbook.Native.Resources.Classes.SystemResources.Resources.SafeAreaBottomHeight;
                     }
                 }
             };
 
             // This runs inside the constructor, before any XAML or caller value for
-            // SafeAreaPosition is applied, so it sees the property's default.
+            // SafeAreaPosition is applied, so it sees the property's default; a later value is
+            // applied by the property's changed callback.
             if (SafeAreaPosition == SafeAreaPositionEnum.Top)
                 this.HeightRequest = Sportsbook.Native.Resources.Classes.SystemResources.Resources.SafeAreaTopHeight;
             else if (SafeAreaPosition == SafeAreaPositionEnum.Bottom)

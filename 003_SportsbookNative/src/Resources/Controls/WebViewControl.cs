@@ -279,14 +279,13 @@ public class WebViewControl : WebView
                 if (data is not null && data is string script && !string.IsNullOrEmpty(script))
                     Application.Current!.Dispatcher.Dispatch(() =>
                     {
-                        // Handler exceptions are swallowed here, because this lambda runs after
-                        // the outer try has already returned and so the outer catch cannot log
-                        // them.
+                        // Handler exceptions are logged here, because this lambda runs after the
+                        // outer try has already returned and so the outer catch cannot log them.
                         try
                         {
                             RequestEvaluateJavaScript?.Invoke(this, new EvaluateJavaScriptAsyncRequest(script));
                         }
-                        catch { }
+                        catch (Exception ex) { SystemResources.LogError(ex); }
                     });
             }
             catch (Exception ex)

@@ -11,8 +11,8 @@ namespace Sportsbook.Native.Resources.Helpers
     public static class AlertHelper
     {
         /// <summary>
-        /// The returned task completes only when the page raises OnClose, so a failed push leaves
-        /// the caller awaiting forever.
+        /// The returned task completes when the page raises OnClose, or with false when the push
+        /// fails.
         /// </summary>
         public static async Task<bool> DisplayAlert(AlertParam param)
         {
@@ -32,6 +32,7 @@ namespace Sportsbook.Native.Resources.Helpers
             }
             catch (Exception ex)
             {
+                result.TrySetResult(false);
                 Classes.SystemResources.LogError(ex);
             }
 

@@ -35,17 +35,14 @@ namespace Sportsbook.Native.ViewModels.Trakings
                             {
 
                                 var trackingStatus = appTrackingTransparencyService.CheckStatus();
-                                // On iOS, when tracking is already granted nothing further happens
-                                // here: no setting update, no closing of this screen, no
-                                // registration.
-                                if (trackingStatus != Microsoft.Maui.ApplicationModel.PermissionStatus.Granted)
-                                {
-                                    var hasPermission = await appTrackingTransparencyService.RequestPermissionAsync() == Microsoft.Maui.ApplicationModel.PermissionStatus.Granted;
-                                    Settings.IsTrackingAllowed = hasPermission;
+                                // On iOS the system is asked only while tracking is not granted
+                                // yet; an earlier grant counts as the answer.
+                                var hasPermission = trackingStatus == Microsoft.Maui.ApplicationModel.PermissionStatus.Granted
+                                    || await appTrackingTransparencyService.RequestPermissionAsync() == Microsoft.Maui.ApplicationModel.PermissionStatus.Granted;
+                                Settings.IsTrackingAllowed = hasPermission;
 
-                                    await SystemResources.GoBack(null);
-                                    SystemResources.OpenRegistrationPage();
-                                }
+                                await SystemResources.GoBack(null);
+                                SystemResources.OpenRegistrationPage();
                             }
                         }
                         else
@@ -58,7 +55,7 @@ namespace Sportsbook.Native.ViewModels.Trakings
                                 YesTextKey = "AttPopupAllowTraking",
                                 NoTextKey = "AttPopupDecline",
                                 Buttons = ButtonsEnum.VerticalYesNo,
-                                YesButtonTextColor = (Application.Current.Resources.TryGetValue("ColorMessageBoxNoButton", out var c)) ? (Color)c : Colors.Transparent,
+                                YesButtonTextColor = (Application.Current.Resources.TryGetValue("ColorMessageBoxYesButton", out var c)) ? (Color)c : Colors.Transparent,
                                 NoButtonTextColor = (Application.Current.Resources.TryGetValue("ColorMessageBoxNoButton", out var v)) ? (Color)v : Colors.Transparent
                             };
 

@@ -19,6 +19,7 @@ internal class MyWebChromeClient : MauiWebChromeClient
 {
     readonly global::Android.App.Activity context;
     int originalUiOptions;
+    global::Android.Content.PM.ScreenOrientation originalOrientation;
     global::Android.Views.View customView;
     WebChromeClient.ICustomViewCallback videoViewCallback;
 
@@ -33,6 +34,7 @@ internal class MyWebChromeClient : MauiWebChromeClient
         videoViewCallback = callback;
         customView = view;
         customView.SetBackgroundColor(global::Android.Graphics.Color.White);
+        originalOrientation = context.RequestedOrientation;
         context.RequestedOrientation = global::Android.Content.PM.ScreenOrientation.Landscape;
 
 
@@ -89,6 +91,11 @@ internal class MyWebChromeClient : MauiWebChromeClient
             {
                 context.RequestedOrientation = global::Android.Content.PM.ScreenOrientation.Portrait;
             }
+            else
+            {
+                // A tablet gets back the orientation it had before the video.
+                context.RequestedOrientation = originalOrientation;
+            }
 
             if (Build.VERSION.SdkInt >= BuildVersionCodes.R)
             {
@@ -114,10 +121,16 @@ internal class MyWebChromeClient : MauiWebChromeClient
     public override void OnPermissionRequest(PermissionRequest request)
     {
         var requestedResources = request.GetResources();
+        // The camera goes only to the operator's own pages (its domain and subdomains); any other
+        // origin gets the default answer.
+        var domain = Sportsbook.Native.Resources.Helpers.ConfigHelper.Static.Config?.Domain?.Current;
+        var host = request.Origin?.Host;
+        var isOperatorPage = !string.IsNullOrEmpty(domain) && host != null
+            && (host.Equals(domain, StringComparison.OrdinalIgnoreCase) || host.EndsWith("." + domain, StringComparison.OrdinalIgnoreCase));
 
         foreach (var resource in requestedResources)
         {
-            if (resource.Equals(PermissionRequest.ResourceVideoCapture, StringComparison.OrdinalIgnoreCase))
+            if (isOperatorPage && resource.Equals(PermissionRequest.ResourceVideoCapture, StringComparison.OrdinalIgnoreCase))
             {
                 request.Grant(new[] { resource });
                 return;
