@@ -119,7 +119,7 @@ public class AppRuleTests
     [Fact]
     public void ActionScriptNamesTheAction()
     {
-        Assert.Equal((PostMessageEnum.Action, "window.postMessage({ action: 'logout' });"), PostMessageHelper.GetActionPostMessage(PostMessageTypeNume.logout));
+        Assert.Equal((PostMessageEnum.Action, "window.postMessage({ action: 'logout' });"), PostMessageHelper.GetActionPostMessage(PostMessageTypeEnum.logout));
     }
 
     #endregion

@@ -14,11 +14,11 @@ public partial class RenvavexMenuFooter : ContentView
     {
         InitializeComponent();
 
-        this.PropertyChanged += (q, w) =>
+        this.PropertyChanged += (sender, e) =>
         {
             // Tile widths are recalculated only when FooterData is assigned. The screen width is
             // read at that moment, not on later layout changes.
-            if (w.PropertyName == nameof(FooterData))
+            if (e.PropertyName == nameof(FooterData))
             {
                 var ItemsCount = FooterData?.socialSection?.linkItem?.Count;
                 var ItemCount = ItemsCount ?? 0;

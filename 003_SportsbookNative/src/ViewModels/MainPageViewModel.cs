@@ -62,25 +62,25 @@ namespace Sportsbook.Native.ViewModels
                 // Lets other screens drive the bar, for example the menu's promo and favorites
                 // links. The flag is set before the click so a Profile request from outside does
                 // not reset AuthorizationFrom.
-                WeakReferenceMessenger.Default.Register<ReferenceMessenger.NavBarItemClick>(this, (obj, result) =>
+                WeakReferenceMessenger.Default.Register<ReferenceMessenger.NavBarItemClick>(this, (recipient, message) =>
                 {
                     IsSendedFromOutside = true;
                     // An item type that is not in the bar is ignored. The flag is cleared after
                     // the click in every case, also when the click was dropped.
-                    var navItem = NavBarItems.FirstOrDefault(s => s.ItemType == result.Value.ItemType);
+                    var navItem = NavBarItems.FirstOrDefault(s => s.ItemType == message.Value.ItemType);
                     
                     if (navItem != null)
                     {
-                        NavBarItemClick(navItem, result.Value.NavigateTo);
+                        NavBarItemClick(navItem, message.Value.NavigateTo);
                     }
                     IsSendedFromOutside = false;
                 });
 
                 // Changes only the highlight and LastNavItem. It does not swap CurrentView or send
                 // a navigation message.
-                WeakReferenceMessenger.Default.Register<ReferenceMessenger.ChangeNavBarItem>(this, (obj, result) =>
+                WeakReferenceMessenger.Default.Register<ReferenceMessenger.ChangeNavBarItem>(this, (recipient, message) =>
                 {
-                    var navItem = NavBarItems.FirstOrDefault(s => s.ItemType == result.Value);
+                    var navItem = NavBarItems.FirstOrDefault(s => s.ItemType == message.Value);
 
                     // ToList forces the lazy Select to run, which is what actually clears every
                     // IsSelected flag.
@@ -94,13 +94,13 @@ namespace Sportsbook.Native.ViewModels
                     {
                         // A type with no bar item is still recorded, so a later tap on any bar
                         // item differs from it and goes through.
-                        LastNavItem = result.Value;
+                        LastNavItem = message.Value;
                     }
                 });
 
-                WeakReferenceMessenger.Default.Register<ReferenceMessenger.NavBarItemCount>(this, (obj, result) =>
+                WeakReferenceMessenger.Default.Register<ReferenceMessenger.NavBarItemCount>(this, (recipient, message) =>
                 {
-                    UpdateCount(result.Value.ItemType, result.Value.Count);
+                    UpdateCount(message.Value.ItemType, message.Value.Count);
                 });
 
                 SportsBookIsVisible = true;

@@ -227,18 +227,18 @@ namespace Sportsbook.Native.ViewModels
                 SystemResources.Resources.CurrentSportPageUrl = SystemResources.GetSportPageName(CurrentPageType, "");
                 LoadSportPage();
 
-                WeakReferenceMessenger.Default.Register<SportsBookNavigateToPage>(this, (obj, result) =>
+                WeakReferenceMessenger.Default.Register<SportsBookNavigateToPage>(this, (recipient, message) =>
                 {
-                    CurrentPageType = result.Value.ItemType;
+                    CurrentPageType = message.Value.ItemType;
 
                     if (CurrentPageType == NavBarItemTypeEnum.Home || CurrentPageType == NavBarItemTypeEnum.Sport || CurrentPageType == NavBarItemTypeEnum.Live || CurrentPageType == NavBarItemTypeEnum.MyBets || CurrentPageType == NavBarItemTypeEnum.Promos)
-                        GoToPage(result.Value.NavigateTo);
+                        GoToPage(message.Value.NavigateTo);
                 });
 
                 // These handlers are attached for the life of this view model and never removed.
-                SystemResources.Resources.PropertyChanged += async (s, w) =>
+                SystemResources.Resources.PropertyChanged += async (sender, e) =>
                 {
-                    if (w.PropertyName == nameof(SystemResources.Resources.IsAuthorized))
+                    if (e.PropertyName == nameof(SystemResources.Resources.IsAuthorized))
                     {
                         // Signing in pushes the token to the page; signing out posts logout first
                         // and then drops the cached token and its set date.
@@ -249,7 +249,7 @@ namespace Sportsbook.Native.ViewModels
                         }
                         else
                         {
-                            var postMessageObj = PostMessageHelper.GetActionPostMessage(PostMessageTypeNume.logout);
+                            var postMessageObj = PostMessageHelper.GetActionPostMessage(PostMessageTypeEnum.logout);
                             PostMessageEnum pmEnum = postMessageObj.post;
                             string pmMessage = postMessageObj.message;
 
@@ -259,7 +259,7 @@ namespace Sportsbook.Native.ViewModels
                             SystemResources.Resources.SportAuthTokenSetDate = new DateTime();
                         }
                     }
-                    else if (w.PropertyName == nameof(SystemResources.Resources.IsSportPullToRefreshEnable))
+                    else if (e.PropertyName == nameof(SystemResources.Resources.IsSportPullToRefreshEnable))
                     {
                         OnPropertyChanged(nameof(IsPullToRefreshEnable));
                     }

@@ -7,7 +7,7 @@ public partial class MoreView : ContentView
 	public MoreView()
 	{
 		InitializeComponent();
-        // Must follow InitializeComponent, which creates the XAML-named ScrollViewControl.
+        // Must follow InitializeComponent, which creates the ScrollViewControl named in its name scope.
         scrollViewControl = ScrollViewControl;
 	}
 }

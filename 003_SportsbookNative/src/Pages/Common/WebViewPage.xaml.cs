@@ -26,7 +26,7 @@ public partial class WebViewPage
 
         // Script arrives over the weak messenger, so this page is not kept alive by the
         // registration.
-        WeakReferenceMessenger.Default.Register<EvaluateJavaScript>(this, (obj, result) =>
+        WeakReferenceMessenger.Default.Register<EvaluateJavaScript>(this, (recipient, message) =>
         {
             // Dispatched because senders may publish from a background thread and the web view
             // must be touched on the UI thread.
@@ -36,8 +36,8 @@ public partial class WebViewPage
                 {
                     // Empty or null script is dropped; the command stays null until the control
                     // pushes it back through the one-way-to-source binding.
-                    if(!string.IsNullOrEmpty(result.Value))
-                        MainWebView.EvaluateJavaScriptCommand?.Execute(result.Value);
+                    if(!string.IsNullOrEmpty(message.Value))
+                        MainWebView.EvaluateJavaScriptCommand?.Execute(message.Value);
                 }
                 catch (Exception ex)
                 {

@@ -10,9 +10,9 @@ namespace Sportsbook.Native.Resources.Controls
             {
                 // The handler runs only after a value actually changes, so setting IsSelected to
                 // its current value saves and restores nothing.
-                this.PropertyChanged += (q, w) =>
+                this.PropertyChanged += (sender, e) =>
                 {
-                    if (w.PropertyName == nameof(IsSelected))
+                    if (e.PropertyName == nameof(IsSelected))
                     {
                         if (this.IsSelected)
                         {

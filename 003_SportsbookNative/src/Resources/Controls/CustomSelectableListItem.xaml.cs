@@ -52,7 +52,7 @@ public partial class CustomSelectableListItem : Grid
             // Recomputed whenever the row is rebound, so a recycled row takes the corners and
             // divider of its new item. A context that is not a SelectableBaseObject, or an
             // unmatched position, leaves the previous values in place.
-            this.BindingContextChanged += (q, w) => {
+            this.BindingContextChanged += (sender, e) => {
                 if (this.BindingContext is SelectableBaseObject sel)
                 {
                     switch (sel.ItemPosition)

@@ -75,9 +75,9 @@ namespace Sportsbook.Native.Resources.Controls
                     await EvaluateJavaScriptAsync(post);
                 }
             }
-            catch (Exception xe)
+            catch (Exception ex)
             {
-                SystemResources.LogError(xe);
+                SystemResources.LogError(ex);
             }
         }
     }

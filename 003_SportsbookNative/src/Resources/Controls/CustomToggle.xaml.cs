@@ -39,9 +39,9 @@ namespace Sportsbook.Native.Resources.Controls
 
             // Any IsChecked change, from a tap or a binding, restyles the control with the default
             // 160 ms animation.
-            PropertyChanged += (object? q, System.ComponentModel.PropertyChangedEventArgs w) =>
+            PropertyChanged += (sender, e) =>
             {
-                if (w.PropertyName == "IsChecked")
+                if (e.PropertyName == "IsChecked")
                 {
                     AnimateCircle();
                 }

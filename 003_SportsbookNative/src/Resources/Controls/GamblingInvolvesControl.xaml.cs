@@ -32,13 +32,13 @@ public partial class GamblingInvolvesControl : Grid
         // handler then removes itself.
         var banner = new WeakReference<GamblingInvolvesControl>(this);
         System.ComponentModel.PropertyChangedEventHandler scrolled = null;
-        SystemResources.Resources.PropertyChanged += scrolled = (s, w) =>
+        SystemResources.Resources.PropertyChanged += scrolled = (sender, e) =>
         {
             if (!banner.TryGetTarget(out var self))
             {
                 SystemResources.Resources.PropertyChanged -= scrolled;
             }
-            else if (w.PropertyName == nameof(SystemResources.Resources.SportWebViewScrollY))
+            else if (e.PropertyName == nameof(SystemResources.Resources.SportWebViewScrollY))
             {
                  self.ResizeBanner();
             }

@@ -262,9 +262,9 @@ public class WebViewControl : WebView
     public WebViewControl()
     {
         // Raises OnUrlChanged only for changes to Source; other property changes are ignored.
-        PropertyChanged += (q, w) =>
+        PropertyChanged += (sender, e) =>
         {
-            if (w.PropertyName == "Source")
+            if (e.PropertyName == "Source")
                 OnUrlChanged?.Invoke(this.Source);
         };
 
@@ -342,20 +342,20 @@ public class WebViewControl : WebView
             // the result without a null check. Null is returned only after an exception.
             if (!SetLocalStorageParams) return string.Empty;
 
-            string keyboardHeightScript = string.Empty;
+            string scrollListenerScript = string.Empty;
 
             // The two platforms use different bridges: Android calls nativeapp.message with a JSON
             // string, while iOS posts an object to the webkit handler named mobileapp. Any other
             // platform gets no scroll listener.
             if (DeviceInfo.Platform == DevicePlatform.Android)
-                keyboardHeightScript = "window.addEventListener('scroll', (event) => {nativeapp.message(JSON.stringify({'action':'scrollY', 'payload': {'amount': this.scrollY}}))});";
+                scrollListenerScript = "window.addEventListener('scroll', (event) => {nativeapp.message(JSON.stringify({'action':'scrollY', 'payload': {'amount': this.scrollY}}))});";
             else if (DeviceInfo.Platform == DevicePlatform.iOS)
-                keyboardHeightScript = "window.addEventListener('scroll', (event) => {window.webkit.messageHandlers.mobileapp.postMessage({'action':'scrollY', 'payload': {'amount': this.scrollY}})});";
+                scrollListenerScript = "window.addEventListener('scroll', (event) => {window.webkit.messageHandlers.mobileapp.postMessage({'action':'scrollY', 'payload': {'amount': this.scrollY}})});";
 
             // Values are placed inside single-quoted JavaScript literals without escaping, so a
             // value that contains a quote ends the literal early. The theme is the AppTheme name
             // lowercased, as PostMessageHelper.GetThemePostMessage sends it, so Dark becomes 'dark'.
-            string script = keyboardHeightScript +
+            string script = scrollListenerScript +
                 $"window.localStorage.setItem('platform', '{DeviceInfo.Platform}');" +
                 $"window.localStorage.setItem('sb-lang', '{Settings.CurrentLanguage}');" +
                 $"window.localStorage.setItem('sb-theme', '{((AppTheme)Settings.SelectedTheme).ToString().ToLower()}');" +

@@ -87,7 +87,7 @@ namespace Sportsbook.Native.Resources.CustomObjects
     /// <summary>
     /// Represents the type of message posted.
     /// </summary>
-    public enum PostMessageTypeNume
+    public enum PostMessageTypeEnum
     {
         loggedin,
         login,

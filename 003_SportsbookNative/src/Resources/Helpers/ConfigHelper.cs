@@ -37,11 +37,11 @@ namespace Sportsbook.Native.Resources.Helpers
         {
             try
             {
-                var pathProvider = IntrospectionExtensions.GetTypeInfo(typeof(MainPage)).Assembly;
+                var assembly = IntrospectionExtensions.GetTypeInfo(typeof(MainPage)).Assembly;
 
                 // The resource name is the assembly name plus the folder path, so moving or
                 // renaming the file breaks loading.
-                Stream stream = pathProvider.GetManifestResourceStream(pathProvider.GetName().Name + ".Resources.Configs.SolmeDex_Config.json");
+                Stream stream = assembly.GetManifestResourceStream(assembly.GetName().Name + ".Resources.Configs.SolmeDex_Config.json");
                 using (var reader = new StreamReader(stream))
                 {
                     // Writes through Static, so loading from any other instance fills the shared

@@ -23,7 +23,7 @@ namespace Sportsbook.Native.Resources.Helpers
             return (PostMessageEnum.Theme, executeString);
         }
 
-        public static (PostMessageEnum post, string message) GetActionPostMessage(PostMessageTypeNume postMessageType)
+        public static (PostMessageEnum post, string message) GetActionPostMessage(PostMessageTypeEnum postMessageType)
         {
             var executeString = "window.postMessage({ action: '{0}' });";
             // The enum name is inserted unescaped; enum names are identifiers, so they cannot

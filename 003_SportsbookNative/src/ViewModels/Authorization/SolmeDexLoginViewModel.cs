@@ -10,7 +10,6 @@ using Sportsbook.Native.Resources.DependencyServices;
 using Sportsbook.Native.Resources.Helpers;
 using AuthenticationRequest = Maui.Biometric.Abstractions.AuthenticationRequest;
 using AuthenticationResultStatus = Maui.Biometric.Abstractions.AuthenticationResultStatus;
-using AuthenticationStatus = Maui.Biometric.Abstractions.AuthenticationResultStatus;
 using Settings = Sportsbook.Native.Resources.Classes.Settings;
 
 namespace Sportsbook.Native.ViewModels.Authorization
@@ -124,8 +123,8 @@ namespace Sportsbook.Native.ViewModels.Authorization
                     }
                     else if (url.ToLower().Contains(MainConfig.RegistrationTitle.ToLower()) || url.ToLower().Contains(MainConfig.ProfileUrl.ToLower()))
                     {
-                        var readFileResult = await Permissions.CheckStatusAsync<Permissions.Camera>();
-                        if (readFileResult != PermissionStatus.Granted)
+                        var cameraPermission = await Permissions.CheckStatusAsync<Permissions.Camera>();
+                        if (cameraPermission != PermissionStatus.Granted)
                         {
                             await Permissions.RequestAsync<Permissions.Camera>();
                         }
@@ -244,7 +243,7 @@ namespace Sportsbook.Native.ViewModels.Authorization
         private async Task<bool> BiometricsAuthentication()
         {
             var biometricsResult = await Maui.Biometric.BiometricAuthentication.Current.AuthenticateAsync(new AuthenticationRequest(LanguageHelper.GetString("AndroidBiometricsTitle"), LanguageHelper.GetString("AndroidBiometricsDescription")));
-            if (biometricsResult.Status == AuthenticationStatus.NotSetup || biometricsResult.Status == AuthenticationStatus.NoAvailable)
+            if (biometricsResult.Status == AuthenticationResultStatus.NotSetup || biometricsResult.Status == AuthenticationResultStatus.NoAvailable)
             {
                 var openSettings = await Application.Current!.MainPage!.DisplayAlert(
                     LanguageHelper.GetString("EnableBiometricsTitle"), 
@@ -323,8 +322,8 @@ namespace Sportsbook.Native.ViewModels.Authorization
 
         private void SendSignUp(string ref_value, double amount_value, string codePromo_value)
         {
-            var go = $"window.{DeviceInfo.Platform}.logSignUp('adjust', {ref_value}, {amount_value}, {codePromo_value});";
-            EvaluateJavaScriptCommand?.Execute(go);
+            var script = $"window.{DeviceInfo.Platform}.logSignUp('adjust', {ref_value}, {amount_value}, {codePromo_value});";
+            EvaluateJavaScriptCommand?.Execute(script);
         }
     }
 }
