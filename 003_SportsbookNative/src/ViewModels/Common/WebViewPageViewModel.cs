@@ -208,7 +208,35 @@ namespace Sportsbook.Native.ViewModels.Common
         {
             if (!Settings.IsTrackingAllowed)
                 EvaluateJavaScriptCommand?.Execute(
-                    "\n                    document.cookie = 'axeptio_cookies=' +\n                    encodeURIComponent(JSON.stringify({\n                        \"$$token\": \"\",\n                        \"$$date\": \"2025-11-18T16:53:48.198Z\",\n                        \"$$cookiesVersion\": { \"name\": \"custom pump\", \"identifier\": \"YOUR_AXEPTIO_COOKIES_VERSION_ID\" },\n                        \"Content Square\": false,\n                        \"kameleoon\": false,\n                        \"Piano Analytics\": false,\n                        \"adjust\": false,\n                        \"facebook_pixel\": false,\n                        \"Google_Ads\": false,\n                        \"GMP_FL\": false,\n                        \"kwanko\": false,\n                        \"ms_ads\": false,\n                        \"snap_pixel\": false,\n                        \"the_tradedesk\": false,\n                        \"twitter\": false,\n                        \"xandr\": false,\n                        \"Kameleoon\": false,\n                        \"google_ads\": false,\n                        \"Snap_Pixel\": false,\n                        \"Twitter\": false,\n                        \"$$scope\": \"persistent\",\n                        \"$$duration\": 30,\n                        \"$$completed\": true\n                    })) +\n                    '; path=/; domain=betting-operator.example; expires=Tue, 01 Jan 2050 00:00:00 UTC';\n                    ");
+                    @"
+                    document.cookie = 'axeptio_cookies=' +
+                    encodeURIComponent(JSON.stringify({
+                        ""$$token"": """",
+                        ""$$date"": ""2025-11-18T16:53:48.198Z"",
+                        ""$$cookiesVersion"": { ""name"": ""custom pump"", ""identifier"": ""YOUR_AXEPTIO_COOKIES_VERSION_ID"" },
+                        ""Content Square"": false,
+                        ""kameleoon"": false,
+                        ""Piano Analytics"": false,
+                        ""adjust"": false,
+                        ""facebook_pixel"": false,
+                        ""Google_Ads"": false,
+                        ""GMP_FL"": false,
+                        ""kwanko"": false,
+                        ""ms_ads"": false,
+                        ""snap_pixel"": false,
+                        ""the_tradedesk"": false,
+                        ""twitter"": false,
+                        ""xandr"": false,
+                        ""Kameleoon"": false,
+                        ""google_ads"": false,
+                        ""Snap_Pixel"": false,
+                        ""Twitter"": false,
+                        ""$$scope"": ""persistent"",
+                        ""$$duration"": 30,
+                        ""$$completed"": true
+                    })) +
+                    '; path=/; domain=betting-operator.example; expires=Tue, 01 Jan 2050 00:00:00 UTC';
+                    ");
         }
 
     }
