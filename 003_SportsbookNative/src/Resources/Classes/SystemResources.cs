@@ -598,11 +598,11 @@ namespace Sportsbook.Native.Resources.Classes
             // Defines window.<Platform>.logSignUp and logDeposit, for example window.Android on
             // Android. Each wraps its arguments as {command, parameters:{userId, montant,
             // codePromo}} and posts the message through the platform bridge.
-            var jsFF = "window.isSportView=true;" +
+            var script = "window.isSportView=true;" +
                        $"window.{ DeviceInfo.Platform.ToString()} = {{}};" +
                        $"window.{ DeviceInfo.Platform.ToString()}.logSignUp = function(command, userId, montant, codePromo){{ var messagedata = {{command: command, parameters: {{ userId: userId, montant: montant, codePromo: codePromo}}}}; {queryToUse}}};" +
                        $"window.{ DeviceInfo.Platform.ToString()}.logDeposit = function(command, userId, montant, codePromo){{ var messagedata = {{command: command, parameters: {{ userId: userId, montant: montant, codePromo: codePromo}}}}; {queryToUse}}};";
-                       return jsFF;
+                       return script;
         }
     }
 }
