@@ -141,11 +141,8 @@ public class MainActivity : MauiAppCompatActivity, IOnDeviceIdsRead
                 adjustInited = true;
 
                 string appToken = ConfigHelper.Static.Config.Adjust.AppToken;
-                string environment = "";
-                AdjustConfig config = null;
-
-                environment = AdjustConfig.EnvironmentProduction;
-                config = new AdjustConfig(this, appToken, environment);
+                string environment = AdjustConfig.EnvironmentProduction;
+                AdjustConfig config = new AdjustConfig(this, appToken, environment);
                 config.SetAppSecret(
                     ConfigHelper.Static.Config.Adjust.AppSecret1,
                     ConfigHelper.Static.Config.Adjust.AppSecret2,
@@ -202,16 +199,16 @@ public class MainActivity : MauiAppCompatActivity, IOnDeviceIdsRead
         {
             if (null == mUploadMessage)
                 return;
-            // -1 is Result.Ok. A cancel or a missing intent still answers with null, and the
-            // callback is cleared so each request is answered once.
-            Android.Net.Uri result = intent == null || (int)resultCode != -1 ? null : intent.Data;
+            // A cancel or a missing intent still answers with null, and the callback is cleared so
+            // each request is answered once.
+            Android.Net.Uri result = intent == null || resultCode != Result.Ok ? null : intent.Data;
             mUploadMessage.OnReceiveValue(result);
             mUploadMessage = null;
 
         }
         else if (requestCode == PHOTO_REQUEST)
         {
-            Android.Net.Uri result = intent == null || (int)resultCode != -1 ? null : intent.Data;
+            Android.Net.Uri result = intent == null || resultCode != Result.Ok ? null : intent.Data;
             // The array callback takes priority; the single-value one is used only when it is
             // absent.
             if (null != mUploadCallbackAboveL)
@@ -234,13 +231,10 @@ public class MainActivity : MauiAppCompatActivity, IOnDeviceIdsRead
             return;
         }
         Android.Net.Uri[] results = null;
-        if ((int)resultCode == -1)
-
+        if (resultCode == Result.Ok)
         {
-
             // On success the result comes from imageUri, not the returned intent.
             results = new Android.Net.Uri[]{imageUri};
-            results[0] = imageUri;
         }
 
         // Always answered, with null on cancel, so the web page is not left waiting; then cleared.

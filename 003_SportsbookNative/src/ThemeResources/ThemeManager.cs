@@ -47,7 +47,7 @@ namespace Sportsbook.Native.ThemeResources
         {
             try
             {
-                if (Settings.SelectedTheme == 0)
+                if (Settings.SelectedTheme == (int)AppTheme.Unspecified)
                 {
                     Settings.SelectedTheme = (int)Application.Current!.RequestedTheme;
                 }
