@@ -20,25 +20,22 @@ public partial class RenvavexMenuFooter : ContentView
             // read at that moment, not on later layout changes.
             if (e.PropertyName == nameof(FooterData))
             {
-                var ItemsCount = FooterData?.socialSection?.linkItem?.Count;
-                var ItemCount = ItemsCount ?? 0;
+                var itemCount = FooterData?.socialSection?.linkItem?.Count ?? 0;
                 // N tiles have N-1 gaps. The 8 must match Spacing="8" on the horizontal
                 // StackLayouts in the XAML.
-                double TotalPadding = ((double)ItemCount - 1) * 8;
+                double totalPadding = (itemCount - 1) * 8;
                 // Converts raw pixels to device-independent units so the width matches the XAML
                 // sizes. Example: 1080 px / 2.625 density = 411.43.
-                var width = DeviceDisplay.MainDisplayInfo.Width / (double)DeviceDisplay.MainDisplayInfo.Density;
+                var width = DeviceDisplay.MainDisplayInfo.Width / DeviceDisplay.MainDisplayInfo.Density;
                 // The 32 is the 16 left and 16 right margin of the social row. Example: 4 tiles on
                 // 411.43 gives (411.43 - 32 - 24) / 4 ≈ 88.86 each.
-                SocialItemWidth = ((width - 32.0 - TotalPadding) / (double)ItemCount);
+                SocialItemWidth = (width - 32.0 - totalPadding) / itemCount;
 
-                var legalTerms = FooterData?.legalImages?.Count;
-                var legalTermsCount = legalTerms ?? 0;
-                double legalTermsTotalPadding = ((double)legalTermsCount - 1) * 8;
-                var legalTermsWidth = DeviceDisplay.MainDisplayInfo.Width / (double)DeviceDisplay.MainDisplayInfo.Density;
+                var legalImagesCount = FooterData?.legalImages?.Count ?? 0;
+                double legalImagesTotalPadding = (legalImagesCount - 1) * 8;
                 // Uses the same rule as the social row. The legal images row margin "16, 32" also
                 // gives 16 on each side.
-                LegalImagesItemWidth = ((legalTermsWidth - 32.0 - legalTermsTotalPadding) / (double)legalTermsCount);
+                LegalImagesItemWidth = (width - 32.0 - legalImagesTotalPadding) / legalImagesCount;
             }
         };
     }

@@ -250,10 +250,7 @@ namespace Sportsbook.Native.ViewModels
                         else
                         {
                             var postMessageObj = PostMessageHelper.GetActionPostMessage(PostMessageTypeEnum.logout);
-                            PostMessageEnum pmEnum = postMessageObj.post;
-                            string pmMessage = postMessageObj.message;
-
-                            EvaluateJavaScriptCommand?.Execute(pmMessage);
+                            EvaluateJavaScriptCommand?.Execute(postMessageObj.message);
 
                             SystemResources.Resources.SportAuthToken = null;
                             SystemResources.Resources.SportAuthTokenSetDate = new DateTime();
@@ -395,10 +392,7 @@ namespace Sportsbook.Native.ViewModels
                 bool onlyNavigateTo = string.IsNullOrEmpty(navigateTo);
 
                 var openPagePostMessage = PostMessageHelper.GetOpenPagePostMessage(pageAddress, onlyNavigateTo);
-                PostMessageEnum pmEnum = openPagePostMessage.post;
-                string pmMessage = openPagePostMessage.message;
-
-                EvaluateJavaScriptCommand?.Execute(pmMessage);
+                EvaluateJavaScriptCommand?.Execute(openPagePostMessage.message);
             }
             catch (Exception ex)
             {
@@ -414,10 +408,7 @@ namespace Sportsbook.Native.ViewModels
                 // Marks the coming page reload as self-started; see the UserUnauthorized handling.
                 ManuallyReloadPage = true;
                 var langPostMessage = PostMessageHelper.GetLangPostMessage(page?.Url);
-                PostMessageEnum pmEnum = langPostMessage.post;
-                string pmMessage = langPostMessage.message;
-
-                EvaluateJavaScriptCommand?.Execute(pmMessage);
+                EvaluateJavaScriptCommand?.Execute(langPostMessage.message);
             }
             catch (Exception ex)
             {
@@ -429,10 +420,7 @@ namespace Sportsbook.Native.ViewModels
             try
             {
                 var themePostMessage = PostMessageHelper.GetThemePostMessage();
-                PostMessageEnum pmEnum = themePostMessage.post;
-                string pmMessage = themePostMessage.message;
-
-                EvaluateJavaScriptCommand?.Execute(pmMessage);
+                EvaluateJavaScriptCommand?.Execute(themePostMessage.message);
             }
             catch (Exception ex)
             {
@@ -450,10 +438,7 @@ namespace Sportsbook.Native.ViewModels
                 if (!string.IsNullOrEmpty(SystemResources.Resources.SportAuthToken))
                 {
                     var tokenPostMessage = PostMessageHelper.GetTokenPostMessage(SystemResources.Resources.SportAuthToken);
-                    PostMessageEnum pmEnum = tokenPostMessage.post;
-                    string pmMessage = tokenPostMessage.message;
-
-                    EvaluateJavaScriptCommand?.Execute(pmMessage);
+                    EvaluateJavaScriptCommand?.Execute(tokenPostMessage.message);
                 }
             }
             catch (Exception ex)
@@ -519,10 +504,7 @@ namespace Sportsbook.Native.ViewModels
                     try
                     {
                         var navigateBackMessage = PostMessageHelper.GetNavigationBackPostMessage();
-                        PostMessageEnum pmEnum = navigateBackMessage.post;
-                        string pmMessage = navigateBackMessage.message;
-
-                        EvaluateJavaScriptCommand?.Execute(pmMessage);
+                        EvaluateJavaScriptCommand?.Execute(navigateBackMessage.message);
                     }
                     catch (Exception ex)
                     {
@@ -562,10 +544,7 @@ namespace Sportsbook.Native.ViewModels
                         ManuallyReloadPage = true;
 
                         var pageRefreshPostMessage = PostMessageHelper.GetRefreshPostMessage(SportSource.Url);
-                        PostMessageEnum pmEnum = pageRefreshPostMessage.post;
-                        string pmMessage = pageRefreshPostMessage.message;
-
-                        EvaluateJavaScriptCommand?.Execute(pmMessage);
+                        EvaluateJavaScriptCommand?.Execute(pageRefreshPostMessage.message);
 
                         IsRefreshing = false;
                     }

@@ -34,7 +34,7 @@ public class FirebaseRemoteConfigListener : Java.Lang.Object, IOnCompleteListene
             }
             else
             {
-                taskCompletionSource.SetException((System.Exception)task.Exception);
+                taskCompletionSource.SetException(task.Exception);
             }
         }
         catch (System.Exception e)

@@ -61,9 +61,9 @@ public class InputControlTypeToVisibleConverter : IValueConverter, IMarkupExtens
 {
     public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
     {
-        if (value is InputTypeEnum)
+        if (value is InputTypeEnum inputType)
         {
-            return ((InputTypeEnum)value).ToString() == parameter?.ToString();
+            return inputType.ToString() == parameter?.ToString();
         }
 
         return false;
@@ -89,7 +89,7 @@ public class SelectedToBoldConverter : IValueConverter, IMarkupExtension
 {
     public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
     {
-        var boolTryParse = bool.TryParse(value?.ToString(), out var selected);
+        _ = bool.TryParse(value?.ToString(), out var selected);
         if (selected is false)
         {
             return Application.Current!.Resources[$"{parameter}"];
@@ -142,9 +142,9 @@ public class AlertButtonsVisibilityConverter : IValueConverter, IMarkupExtension
             return false;
         }
 
-        if (value is CustomObjects.ButtonsEnum)
+        if (value is CustomObjects.ButtonsEnum buttons)
         {
-            return ((CustomObjects.ButtonsEnum)value) switch
+            return buttons switch
             {
                 CustomObjects.ButtonsEnum.YesNo => parameter switch
                 {

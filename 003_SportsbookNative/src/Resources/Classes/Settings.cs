@@ -32,7 +32,7 @@ namespace Sportsbook.Native.Resources.Classes
 
         public static int SelectedTheme
         {
-            get => Preferences.Get(GetPropertyKey(), (int)0);
+            get => Preferences.Get(GetPropertyKey(), 0);
             set
             {
                 Preferences.Set(GetPropertyKey(), value);

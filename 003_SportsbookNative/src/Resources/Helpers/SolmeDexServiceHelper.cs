@@ -116,7 +116,7 @@ namespace Sportsbook.Native.Resources.Helpers
                         client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", SystemResources.Resources.SportAuthToken);
                         // The response is ignored; only the call matters. Errors are logged, so
                         // sign-out continues locally.
-                        var response = await client.GetStringAsync(SolmeDexStaticData.GetBaseUrl(BaseUrlType.Login));
+                        await client.GetStringAsync(SolmeDexStaticData.GetBaseUrl(BaseUrlType.Login));
                     }
                 }
             }

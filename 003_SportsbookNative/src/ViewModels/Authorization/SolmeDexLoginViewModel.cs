@@ -213,8 +213,7 @@ namespace Sportsbook.Native.ViewModels.Authorization
                                             var value = message.Biometricmessage!.Parameters.Value;
                                             if (value == true)
                                             {
-                                                var response = await BiometricsAuthentication();
-                                                TempBiometricsEnabled = response;
+                                                TempBiometricsEnabled = await BiometricsAuthentication();
                                             }
                                             else
                                             {
@@ -273,7 +272,7 @@ namespace Sportsbook.Native.ViewModels.Authorization
 
         private (string sportAuth, string renvavexAuth) GetTokens()
         {
-            if (CurrentCookies != null & CurrentCookies != null)
+            if (CurrentCookies != null)
             {
                 var names = CookieNames!.Split(",");
                 var sportsTokenCookie = CurrentCookies.FirstOrDefault(s => s.Name == names[0]);
