@@ -73,12 +73,12 @@ namespace Sportsbook.Native.Resources.Controls
                 Children.Clear();
                 int counter = 0;
 
-                BoxView bv = new BoxView() { CornerRadius = 8 };
-                bv.SetDynamicResource(BoxView.ColorProperty, "SegmentedControlBackground");
+                BoxView background = new BoxView() { CornerRadius = 8 };
+                background.SetDynamicResource(BoxView.ColorProperty, "SegmentedControlBackground");
 
-                bv.SetValue(Grid.ColumnProperty, 0);
-                bv.SetValue(Grid.ColumnSpanProperty, Items.Count);
-                this.Children.Add(bv);
+                background.SetValue(Grid.ColumnProperty, 0);
+                background.SetValue(Grid.ColumnSpanProperty, Items.Count);
+                this.Children.Add(background);
 
                 // Selector must be set before Items is populated; it is added right after the
                 // background so it draws above it and below the labels and buttons.
