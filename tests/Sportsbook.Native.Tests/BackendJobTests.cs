@@ -72,7 +72,7 @@ public class BackendJobTests(PhoneFixture app)
             // The page tells of a bet: the app polls until the server's amount changes.
             var web = await app.OnMain(() => SportsbookWeb);
             var asked = BalanceRequests(user);
-            web.CallJavascriptInterface("nativeapp", "message", "{\"action\":\"betPlaced\",\"payload\":{\"amount\":500,\"currency\":1,\"betId\":\"T5\"}}");
+            web.CallJavascriptInterface("nativeapp", "message", "{\"action\":\"betPlaced\",\"payload\":{\"amount\":500,\"currency\":1,\"betId\":\"B1\"}}");
             await app.Until(() => BalanceRequests(user) > asked, "the first balance poll");
             lock (Data) user.Balance = 3821;
             await app.Until(() => R.CurrentBalance?.BalanceAmount == 38.21, "the balance after the bet", seconds: 8);
@@ -157,10 +157,10 @@ public class BackendJobTests(PhoneFixture app)
     public async Task PdfLinkIsSavedToTheCacheUnderItsNameOrFilePdfAndOpened()
     {
         byte[] guide = "%PDF-1.4 guide"u8.ToArray(), bare = "%PDF-1.4 bare"u8.ToArray();
-        lock (Data) { Data.Files["/t5/guide.pdf"] = guide; Data.Files["/t5/download"] = bare; }
+        lock (Data) { Data.Files["/docs/guide.pdf"] = guide; Data.Files["/docs/download"] = bare; }
         var viewModel = await app.OnMain(() => new BaseViewModel());
 
-        foreach (var (path, name, bytes) in new[] { ("t5/guide.pdf", "guide.pdf", guide), ("t5/download", "file.pdf", bare) })
+        foreach (var (path, name, bytes) in new[] { ("docs/guide.pdf", "guide.pdf", guide), ("docs/download", "file.pdf", bare) })
         {
             var opened = app.Phone.Opened.Count;
             await app.OnMain(() => viewModel.OpenPdfCommand.Execute(SolmeDexStaticData.BaseWebSiteUrl + path));
@@ -198,8 +198,8 @@ public class BackendJobTests(PhoneFixture app)
     {
         var user = new SolmeDexUser
         {
-            Id = 5000 + Math.Abs(name.GetHashCode() % 1000), Username = $"t5-{name}", UserToken = $"t5-{name}-{Guid.NewGuid():N}",
-            AuthToken = $"t5-{name}-auth-{Guid.NewGuid():N}", Balance = balance, Currency = 1, ContactKey = $"MC-T5-{name}-{Guid.NewGuid():N}",
+            Id = 5000 + Math.Abs(name.GetHashCode() % 1000), Username = $"backend-{name}", UserToken = $"backend-{name}-{Guid.NewGuid():N}",
+            AuthToken = $"backend-{name}-auth-{Guid.NewGuid():N}", Balance = balance, Currency = 1, ContactKey = $"MC-BACKEND-{name}-{Guid.NewGuid():N}",
         };
         lock (Data) Data.Users.Add(user);
         return user;
